@@ -1,0 +1,14 @@
+namespace NNTPEmailsGrabber.Properties {
+	using System.CodeDom.Compiler;
+	using System.Configuration;
+	using System.Runtime.CompilerServices;
+	[CompilerGenerated(), GeneratedCode("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "9.0.0.0")]
+	sealed class Settings : ApplicationSettingsBase {
+		private static Settings defaultInstance = ((Settings)(ApplicationSettingsBase.Synchronized(new Settings())));
+		public static Settings Default {
+			get {
+				return Settings.defaultInstance;
+			}
+		}
+	}
+}

@@ -1,0 +1,469 @@
+using System;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using System.Web;
+using System.Net.Mail;
+using System.Management;
+using System.Threading;
+
+public sealed class ProgressForm : Form
+{
+	public static MainForm mainForm;
+	private System.Threading.Thread grabThread;
+	private int Hits;
+	private System.ComponentModel.IContainer components;
+	private System.Windows.Forms.Button buttonCancel;
+	private System.Windows.Forms.Label labelA;
+	private System.Windows.Forms.Button pauseButton;
+	private System.Windows.Forms.Timer timerA;
+	private System.Windows.Forms.PictureBox pictureBoxProductLogo;
+	private System.Windows.Forms.Label JetEmailExtractorLabel;
+	private System.Windows.Forms.Label ProductVersionLabel;
+
+	public ProgressForm()
+	{
+		InitializeComponent();
+		InitializeAppearance();
+	}
+
+	public static NntpServer session = null;
+
+	private void InitializeAppearance()
+	{
+		this.Text = StringTable.GetString(-680789657);
+		Icon = Resources2.AppIcon();
+		pictureBoxProductLogo.Image = Resources2.ProgressImage();
+	}
+
+	private void ProgressForm_Load(object sender, EventArgs e)
+	{
+		timerA.Enabled = true;
+	}
+
+	public void SetPaused(bool paused)
+	{
+		try
+		{
+			if (paused)
+				grabThread.Suspend();
+			else
+				grabThread.Resume();
+		}
+		catch
+		{
+		}
+	}
+
+	private void UpdateState(bool started, bool stopped, bool finished)
+	{
+		if (started)
+		{
+			Application.DoEvents();
+			return;
+		}
+		if (stopped)
+		{
+			Application.DoEvents();
+			return;
+		}
+		if (finished)
+		{
+			Application.DoEvents();
+			Close();
+		}
+	}
+
+	private void FetchGroups()
+	{
+		try
+		{
+			NntpClient client = new NntpClient();
+			ProductVersionLabel.Text = string.Empty;
+			labelA.Text = StringTable.GetString(-680795609);
+			string host = session.Host;
+			int port = session.Port;
+			client.AddGroupListListener(new StatusHandler(OnGroupFound));
+			try
+			{
+				client.Connect(host, port);
+			}
+			catch
+			{
+			}
+			if (!client.IsConnected())
+			{
+				MessageBox.Show(this, StringTable.GetString(-680789690), StringTable.GetString(-680789746), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				UpdateState(false, false, true);
+				return;
+			}
+			try
+			{
+				session.Groups.Clear();
+				client.ListGroups();
+			}
+			catch
+			{
+			}
+			UpdateState(false, false, true);
+		}
+		catch
+		{
+		}
+	}
+
+	private void ShowEntry(EmailRecord entry)
+	{
+		Application.DoEvents();
+		Application.DoEvents();
+		ProductVersionLabel.Text = entry.Address;
+		labelA.Text = mainForm.summaryLabel.Text;
+		Application.DoEvents();
+		Application.DoEvents();
+	}
+
+	private void OnGroupFound(object sender, string groupName)
+	{
+		EmailRecord entry = new EmailRecord(groupName);
+		session.Groups.Add(entry);
+		MainForm.AddEntryHandler addEntry = new MainForm.AddEntryHandler(mainForm.BuildLayout);
+		this.Invoke(addEntry, new object[] { entry });
+		Application.DoEvents();
+		Application.DoEvents();
+		ShowEntryHandler showEntry = new ShowEntryHandler(ShowEntry);
+		this.Invoke(showEntry, new object[] { entry });
+		Application.DoEvents();
+		Application.DoEvents();
+	}
+
+	public void GrabInBackground()
+	{
+		UpdateState(true, false, false);
+		FetchGroups();
+	}
+
+	public void StopWorker()
+	{
+		Application.DoEvents();
+		try
+		{
+			grabThread.Abort();
+			grabThread.Join(5000);
+		}
+		catch
+		{
+		}
+		UpdateState(false, true, false);
+	}
+
+	private void timerA_Tick(object sender, EventArgs e)
+	{
+		timerA.Dispose();
+		grabThread = new System.Threading.Thread(new ThreadStart(GrabInBackground));
+		grabThread.IsBackground = true;
+		grabThread.Start();
+	}
+
+	private void pauseButton_Click(object sender, EventArgs e)
+	{
+		if (pauseButton.Text == StringTable.GetString(-680791670))
+		{
+			pictureBoxProductLogo.Visible = false;
+			pauseButton.Text = StringTable.GetString(-680791061);
+			SetPaused(true);
+			return;
+		}
+		pictureBoxProductLogo.Visible = true;
+		pauseButton.Text = StringTable.GetString(-680791670);
+		SetPaused(false);
+	}
+
+	private void CancelGrab()
+	{
+		try
+		{
+			SetPaused(false);
+		}
+		catch
+		{
+		}
+		try
+		{
+			StopWorker();
+			Close();
+		}
+		catch
+		{
+		}
+	}
+
+	private void buttonCancel_Click(object sender, EventArgs e)
+	{
+		CancelGrab();
+	}
+
+	protected override void Dispose(bool disposing)
+	{
+		if (disposing && (components != null)) { components.Dispose(); }
+		base.Dispose(disposing);
+	}
+
+	private void InitializeComponent()
+	{
+		this.components = new System.ComponentModel.Container();
+		this.buttonCancel = new System.Windows.Forms.Button();
+		this.labelA = new System.Windows.Forms.Label();
+		this.pauseButton = new System.Windows.Forms.Button();
+		this.timerA = new System.Windows.Forms.Timer(this.components);
+		this.pictureBoxProductLogo = new System.Windows.Forms.PictureBox();
+		this.JetEmailExtractorLabel = new System.Windows.Forms.Label();
+		this.ProductVersionLabel = new System.Windows.Forms.Label();
+		((System.ComponentModel.ISupportInitialize)(this.pictureBoxProductLogo)).BeginInit();
+		this.SuspendLayout();
+		// 
+		// buttonCancel
+		// 
+		this.buttonCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+		this.buttonCancel.Location = new System.Drawing.Point(194, 72);
+		this.buttonCancel.Name = StringTable.GetString(-680795074);
+		this.buttonCancel.Size = new System.Drawing.Size(75, 23);
+		this.buttonCancel.TabIndex = 0;
+		this.buttonCancel.Text = StringTable.GetString(-680795122);
+		this.buttonCancel.UseVisualStyleBackColor = true;
+		this.buttonCancel.Click += new System.EventHandler(this.buttonCancel_Click);
+		// 
+		// labelA
+		// 
+		this.labelA.AutoSize = true;
+		this.labelA.Location = new System.Drawing.Point(118, 17);
+		this.labelA.Name = StringTable.GetString(-680792717);
+		this.labelA.Size = new System.Drawing.Size(13, 13);
+		this.labelA.TabIndex = 1;
+		this.labelA.Text = StringTable.GetString(-680795609);
+		// 
+		// pauseButton
+		// 
+		this.pauseButton.Location = new System.Drawing.Point(113, 72);
+		this.pauseButton.Name = StringTable.GetString(-680791621);
+		this.pauseButton.Size = new System.Drawing.Size(75, 23);
+		this.pauseButton.TabIndex = 2;
+		this.pauseButton.Text = StringTable.GetString(-680791670);
+		this.pauseButton.UseVisualStyleBackColor = true;
+		this.pauseButton.Click += new System.EventHandler(this.pauseButton_Click);
+		// 
+		// timerA
+		// 
+		this.timerA.Tick += new System.EventHandler(this.timerA_Tick);
+		// 
+		// pictureBoxProductLogo
+		// 
+		this.pictureBoxProductLogo.Location = new System.Drawing.Point(165, 21);
+		this.pictureBoxProductLogo.Name = StringTable.GetString(-680794139);
+		this.pictureBoxProductLogo.Size = new System.Drawing.Size(58, 13);
+		this.pictureBoxProductLogo.TabIndex = 3;
+		this.pictureBoxProductLogo.TabStop = false;
+		// 
+		// JetEmailExtractorLabel
+		// 
+		this.JetEmailExtractorLabel.AutoSize = true;
+		this.JetEmailExtractorLabel.Location = new System.Drawing.Point(12, 17);
+		this.JetEmailExtractorLabel.Name = StringTable.GetString(-680795012);
+		this.JetEmailExtractorLabel.Size = new System.Drawing.Size(107, 13);
+		this.JetEmailExtractorLabel.TabIndex = 4;
+		this.JetEmailExtractorLabel.Text = StringTable.GetString(-680789522);
+		// 
+		// ProductVersionLabel
+		// 
+		this.ProductVersionLabel.AutoSize = true;
+		this.ProductVersionLabel.Location = new System.Drawing.Point(12, 39);
+		this.ProductVersionLabel.Name = StringTable.GetString(-680789561);
+		this.ProductVersionLabel.Size = new System.Drawing.Size(71, 13);
+		this.ProductVersionLabel.TabIndex = 5;
+		this.ProductVersionLabel.Text = StringTable.GetString(-680789561);
+		// 
+		// ProgressForm
+		// 
+		this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+		this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+		this.CancelButton = this.buttonCancel;
+		this.ClientSize = new System.Drawing.Size(281, 104);
+		this.ControlBox = false;
+		this.Controls.Add(this.ProductVersionLabel);
+		this.Controls.Add(this.JetEmailExtractorLabel);
+		this.Controls.Add(this.pictureBoxProductLogo);
+		this.Controls.Add(this.pauseButton);
+		this.Controls.Add(this.labelA);
+		this.Controls.Add(this.buttonCancel);
+		this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
+		this.MaximizeBox = false;
+		this.MinimizeBox = false;
+		this.Name = StringTable.GetString(-680789542);
+		this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+		this.Text = StringTable.GetString(-680789584);
+		this.Load += new System.EventHandler(this.ProgressForm_Load);
+		((System.ComponentModel.ISupportInitialize)(this.pictureBoxProductLogo)).EndInit();
+		this.ResumeLayout(false);
+		this.PerformLayout();
+	}
+
+	private delegate void ShowEntryHandler(EmailRecord entry);
+}
+
+public sealed class AppInfo
+{
+	public AppInfo()
+	{
+	}
+
+	private static System.Diagnostics.FileVersionInfo versionInfo = System.Diagnostics.FileVersionInfo.GetVersionInfo(System.Reflection.Assembly.GetEntryAssembly().Location);
+
+	public static string GetCompanyName()
+	{
+		return versionInfo.CompanyName;
+	}
+
+	public static string GetProductName()
+	{
+		return versionInfo.ProductName;
+	}
+
+	public static int GetMajorVersion()
+	{
+		return versionInfo.FileMajorPart;
+	}
+
+	public static int GetMinorVersion()
+	{
+		return versionInfo.FileMinorPart;
+	}
+
+	public static string GetProcessName()
+	{
+		return System.Diagnostics.Process.GetCurrentProcess().ProcessName;
+	}
+
+	public static bool IsFirstInstance()
+	{
+		bool createdNew;
+		Mutex mutex = new Mutex(false, StringTable.GetString(-680788053) + GetProcessName(), out createdNew);
+		if (createdNew)
+			return false;
+		return true;
+	}
+}
+
+[System.Diagnostics.DebuggerNonUserCode]
+[System.CodeDom.Compiler.GeneratedCode("System.Resources.Tools.StronglyTypedResourceBuilder", "2.0.0.0")]
+internal sealed class Resources2
+{
+	private static System.Resources.ResourceManager resourceMan;
+	private static System.Globalization.CultureInfo resourceCulture;
+
+	internal Resources2()
+	{
+	}
+
+	internal static System.Resources.ResourceManager GetResourceManager()
+	{
+		if (object.ReferenceEquals(resourceMan, null))
+		{
+			System.Resources.ResourceManager temp = new System.Resources.ResourceManager(StringTable.GetString(-680788044), typeof(Resources2).Assembly);
+			resourceMan = temp;
+		}
+		return resourceMan;
+	}
+
+	internal static System.Globalization.CultureInfo GetCulture()
+	{
+		return resourceCulture;
+	}
+
+	internal static void SetCulture(System.Globalization.CultureInfo value)
+	{
+		resourceCulture = value;
+	}
+
+	internal static System.Drawing.Icon ToolIcon()
+	{
+		object obj = GetResourceManager().GetObject(StringTable.GetString(-680789919), resourceCulture);
+		return (System.Drawing.Icon)obj;
+	}
+
+	internal static System.Drawing.Icon StatusIcon()
+	{
+		object obj = GetResourceManager().GetObject(StringTable.GetString(-680789903), resourceCulture);
+		return (System.Drawing.Icon)obj;
+	}
+
+	internal static System.Drawing.Icon ConnectIcon()
+	{
+		object obj = GetResourceManager().GetObject(StringTable.GetString(-680789943), resourceCulture);
+		return (System.Drawing.Icon)obj;
+	}
+
+	internal static System.Drawing.Icon AppIcon()
+	{
+		object obj = GetResourceManager().GetObject(StringTable.GetString(-680789978), resourceCulture);
+		return (System.Drawing.Icon)obj;
+	}
+
+	internal static System.Drawing.Icon RefreshIcon()
+	{
+		object obj = GetResourceManager().GetObject(StringTable.GetString(-680789960), resourceCulture);
+		return (System.Drawing.Icon)obj;
+	}
+
+	internal static System.Drawing.Icon SaveIcon()
+	{
+		object obj = GetResourceManager().GetObject(StringTable.GetString(-680790008), resourceCulture);
+		return (System.Drawing.Icon)obj;
+	}
+
+	internal static System.Drawing.Icon OpenIcon()
+	{
+		object obj = GetResourceManager().GetObject(StringTable.GetString(-680789991), resourceCulture);
+		return (System.Drawing.Icon)obj;
+	}
+
+	internal static System.Drawing.Icon DeleteIcon()
+	{
+		object obj = GetResourceManager().GetObject(StringTable.GetString(-680789780), resourceCulture);
+		return (System.Drawing.Icon)obj;
+	}
+
+	internal static System.Drawing.Icon CopyIcon()
+	{
+		object obj = GetResourceManager().GetObject(StringTable.GetString(-680789761), resourceCulture);
+		return (System.Drawing.Icon)obj;
+	}
+
+	internal static System.Drawing.Icon PasteIcon()
+	{
+		object obj = GetResourceManager().GetObject(StringTable.GetString(-680789806), resourceCulture);
+		return (System.Drawing.Icon)obj;
+	}
+
+	internal static System.Drawing.Icon SearchIcon()
+	{
+		object obj = GetResourceManager().GetObject(StringTable.GetString(-680789795), resourceCulture);
+		return (System.Drawing.Icon)obj;
+	}
+
+	internal static System.Drawing.Icon ExportIcon()
+	{
+		object obj = GetResourceManager().GetObject(StringTable.GetString(-680789844), resourceCulture);
+		return (System.Drawing.Icon)obj;
+	}
+
+	internal static System.Drawing.Icon HelpIcon()
+	{
+		object obj = GetResourceManager().GetObject(StringTable.GetString(-680789827), resourceCulture);
+		return (System.Drawing.Icon)obj;
+	}
+
+	internal static System.Drawing.Bitmap ProgressImage()
+	{
+		object obj = GetResourceManager().GetObject(StringTable.GetString(-680789870), resourceCulture);
+		return (System.Drawing.Bitmap)obj;
+	}
+}
