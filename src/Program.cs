@@ -1,0 +1,13 @@
+using System;
+using System.Windows.Forms;
+
+internal static class Program {
+	[STAThread]
+	private static void Main() {
+		if (AppInfo.IsFirstInstance()) {
+			return;
+		}
+		Application.EnableVisualStyles();
+		Application.Run(new MainForm());
+	}
+}
