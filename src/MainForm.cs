@@ -500,7 +500,10 @@ public sealed partial class MainForm : Form {
 	}
 
 	private void queueGrid_SelectionChanged(object sender, EventArgs e) {
-		ShowGroups();
+		// Disposing the window clears the selection after resultGrid has lost its columns.
+		if (!Disposing) {
+			ShowGroups();
+		}
 	}
 
 	private void Grid_CurrentCellDirtyStateChanged(object sender, EventArgs e) {

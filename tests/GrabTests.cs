@@ -1,0 +1,64 @@
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+/// <summary>
+/// Needs the local news server of stubs/news-server.sh on 127.0.0.1:119; port 1 is closed.
+/// </summary>
+public class GrabTests {
+	[Fact]
+	public void ImportFillsTheServersGroupsAndTheGrid() {
+		NntpServer server = new NntpServer("127.0.0.1", 119);
+		server.Groups.Add(new EmailRecord("old.group"));
+		using (MainForm form = Ui.NewMainForm(server)) {
+			var shown = Ui.Answer(() => Ui.Click(form, "mnuNewsGroupImport"), f => f is ProgressForm);
+			Assert.Equal(new[] { "Importing newsgroups" }, shown);
+			var groups = server.Groups.Cast<EmailRecord>().Select(g => g.Address).ToList();
+			Assert.Contains("local.talk", groups);
+			Assert.Contains("local.test", groups);
+			Assert.DoesNotContain("old.group", groups);
+			Assert.Equal(groups, Ui.Column(form.resultGrid, 1));
+			Assert.Equal(groups.Count.ToString(), form.summaryLabel.Text);
+		}
+	}
+
+	[Fact]
+	public void ImportFromAnUnreachableServerChangesNothing() {
+		NntpServer server = new NntpServer("127.0.0.1", 1);
+		server.Groups.Add(new EmailRecord("local.talk"));
+		using (MainForm form = Ui.NewMainForm(server)) {
+			Ui.Answer(() => Ui.Click(form, "mnuNewsGroupImport"), f => Ui.CloseMessage(f));
+			Assert.Equal(new[] { "local.talk" }, server.Groups.Cast<EmailRecord>().Select(g => g.Address));
+			Assert.Equal(new[] { "local.talk" }, Ui.Column(form.resultGrid, 1));
+		}
+	}
+
+	private static bool FinishGrab(Form form) {
+		if (form is GrabberForm && Ui.Get<Button>(form, "okButton").Enabled) {
+			Ui.Click(form, "okButton");
+			return true;
+		}
+		return Ui.CloseMessage(form);
+	}
+
+	[Fact]
+	public void GrabsEachAddressOnceFromTheEnabledGroups() {
+		NntpServer server = new NntpServer("127.0.0.1", 119), closed = new NntpServer("127.0.0.1", 1), disabled = new NntpServer("localhost", 119) { IsEnabled = false };
+		foreach (string name in new[] { "local.talk", "local.no-such-group", "local.test" }) {
+			server.Groups.Add(new EmailRecord(name));
+			disabled.Groups.Add(new EmailRecord(name));
+		}
+		using (MainForm form = Ui.NewMainForm(closed, server, disabled)) {
+			form.emailGrid.Rows.Add(false, "bob@example.net", "earlier");
+			Assert.Equal(new[] { "Grab e-mail addresses" }, Ui.Answer(() => Ui.Click(form, "btnStartEmailRegex"), FinishGrab));
+			Assert.Equal(new[] { "bob@example.net", "alice@example.org", "carol@example.com", "dan@example.com" }, Ui.Column(form.emailGrid, 1));
+			Assert.Equal("4", form.progressLabel.Text);
+			Ui.Answer(() => Ui.Click(form, "btnStartEmailRegex"), FinishGrab);
+			Assert.Equal(4, form.emailGrid.Rows.Count);
+			server.Groups[0].IsEnabled = false;
+			form.emailGrid.Rows.Clear();
+			Ui.Answer(() => Ui.Click(form, "btnStartEmailRegex"), FinishGrab);
+			Assert.Equal(new[] { "dan@example.com", "alice@example.org" }, Ui.Column(form.emailGrid, 1));
+		}
+	}
+}
