@@ -97,7 +97,6 @@ public sealed partial class GrabberForm : Form {
 		// GrabberForm
 		// 
 		this.ClientSize = new System.Drawing.Size(362, 142);
-		this.ControlBox = false;
 		this.Controls.Add(this.JetEmailExtractorLabel);
 		this.Controls.Add(this.labelStep2);
 		this.Controls.Add(this.labelStep3);
@@ -108,6 +107,8 @@ public sealed partial class GrabberForm : Form {
 		this.Controls.Add(this.okButton);
 		this.Controls.Add(this.buttonCancel);
 		this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
+		this.MaximizeBox = false;
+		this.MinimizeBox = false;
 		this.Name = "GrabberForm";
 		this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
 		this.Text = "Grab e-mail addresses";

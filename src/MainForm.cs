@@ -167,7 +167,7 @@ public sealed partial class MainForm : Form {
 		this.splitmain.Panel2.Controls.Add(this.emailGrid);
 		this.splitmain.Panel2.Controls.Add(this.Panel1);
 		this.splitmain.Panel2.Controls.Add(this.stBottomToolbar);
-		this.splitmain.Size = new System.Drawing.Size(800, 511);
+		this.splitmain.Size = new System.Drawing.Size(920, 511);
 		this.splitmain.SplitterDistance = 360;
 		// 
 		// splitcontrol
@@ -429,7 +429,7 @@ public sealed partial class MainForm : Form {
 		// 
 		// MainForm
 		// 
-		this.ClientSize = new System.Drawing.Size(800, 560);
+		this.ClientSize = new System.Drawing.Size(920, 560);
 		this.Controls.Add(this.splitmain);
 		this.Controls.Add(this.stTopToolbar);
 		this.Controls.Add(this.msrMenubar);
@@ -623,6 +623,7 @@ public sealed partial class MainForm : Form {
 	/// Sets the check box of every address; null inverts each one.
 	/// </summary>
 	private void SetChecks(bool? value) {
+		emailGrid.EndEdit();
 		foreach (DataGridViewRow row in emailGrid.Rows) {
 			row.Cells[0].Value = value ?? !Equals(row.Cells[0].Value, true);
 		}
