@@ -1,4 +1,7 @@
+using System.Diagnostics;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Windows.Forms;
 using Xunit;
 
@@ -60,5 +63,23 @@ public class GrabTests {
 			Ui.Answer(() => Ui.Click(form, "btnStartEmailRegex"), FinishGrab);
 			Assert.Equal(new[] { "dan@example.com", "alice@example.org" }, Ui.Column(form.emailGrid, 1));
 		}
+	}
+
+	[Fact]
+	public void CancelClosesTheGrabberWhileAServerDoesNotAnswer() {
+		TcpListener silent = new TcpListener(IPAddress.Loopback, 0);
+		silent.Start();
+		using (MainForm form = Ui.NewMainForm(new NntpServer("127.0.0.1", ((IPEndPoint)silent.LocalEndpoint).Port))) {
+			Stopwatch watch = Stopwatch.StartNew();
+			Ui.Answer(() => Ui.Click(form, "btnStartEmailRegex"), f => {
+				if (!(f is GrabberForm) || watch.ElapsedMilliseconds < 1000) {
+					return false;
+				}
+				Ui.Click(f, Ui.Get<Button>(f, "okButton").Enabled ? "okButton" : "buttonCancel");
+				return !f.Visible;
+			});
+			Assert.InRange(watch.ElapsedMilliseconds, 1000, 5000);
+		}
+		silent.Stop();
 	}
 }
