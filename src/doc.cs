@@ -70,7 +70,7 @@ public sealed class ProgressForm : Form
 		if (finished)
 		{
 			Application.DoEvents();
-			Close();
+			this.Invoke(new MethodInvoker(Close));
 		}
 	}
 
@@ -79,8 +79,7 @@ public sealed class ProgressForm : Form
 		try
 		{
 			NntpClient client = new NntpClient();
-			ProductVersionLabel.Text = string.Empty;
-			labelA.Text = StringTable.GetString(-680795609);
+			this.Invoke(new MethodInvoker(delegate { ProductVersionLabel.Text = string.Empty; labelA.Text = StringTable.GetString(-680795609); }));
 			string host = session.Host;
 			int port = session.Port;
 			client.AddGroupListListener(new StatusHandler(OnGroupFound));
@@ -93,7 +92,7 @@ public sealed class ProgressForm : Form
 			}
 			if (!client.IsConnected())
 			{
-				MessageBox.Show(this, StringTable.GetString(-680789690), StringTable.GetString(-680789746), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				this.Invoke(new MethodInvoker(delegate { MessageBox.Show(this, StringTable.GetString(-680789690), StringTable.GetString(-680789746), MessageBoxButtons.OK, MessageBoxIcon.Asterisk); }));
 				UpdateState(false, false, true);
 				return;
 			}
@@ -105,6 +104,7 @@ public sealed class ProgressForm : Form
 			catch
 			{
 			}
+			client.Disconnect();
 			UpdateState(false, false, true);
 		}
 		catch
@@ -342,10 +342,12 @@ public sealed class AppInfo
 		return System.Diagnostics.Process.GetCurrentProcess().ProcessName;
 	}
 
+	private static Mutex mutex;
+
 	public static bool IsFirstInstance()
 	{
 		bool createdNew;
-		Mutex mutex = new Mutex(false, StringTable.GetString(-680788053) + GetProcessName(), out createdNew);
+		mutex = new Mutex(false, StringTable.GetString(-680788053) + GetProcessName(), out createdNew);
 		if (createdNew)
 			return false;
 		return true;

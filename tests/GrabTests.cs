@@ -2,6 +2,7 @@ using System.Diagnostics;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -30,7 +31,16 @@ public class GrabTests {
 		NntpServer server = new NntpServer("127.0.0.1", 1);
 		server.Groups.Add(new EmailRecord("local.talk"));
 		using (MainForm form = Ui.NewMainForm(server)) {
-			Ui.Answer(() => Ui.Click(form, "mnuNewsGroupImport"), f => Ui.CloseMessage(f));
+			// The message is shown on the window's thread, not on the worker's.
+			int messageThread = 0;
+			Ui.Answer(() => Ui.Click(form, "mnuNewsGroupImport"), f => {
+				if (f is ProgressForm) {
+					return false;
+				}
+				messageThread = Thread.CurrentThread.ManagedThreadId;
+				return Ui.CloseMessage(f);
+			});
+			Assert.Equal(Thread.CurrentThread.ManagedThreadId, messageThread);
 			Assert.Equal(new[] { "local.talk" }, server.Groups.Cast<EmailRecord>().Select(g => g.Address));
 			Assert.Equal(new[] { "local.talk" }, Ui.Column(form.resultGrid, 1));
 		}
