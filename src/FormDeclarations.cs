@@ -1,11 +1,10 @@
 /*
  * Declares the fields, constructors and disposal of six Windows Forms windows, each a partial
- * class, plus EmailRecord, the serializable item that holds one collected entry. Each constructor
- * builds its controls first and then runs a second setup step that depends on them. All six forms
- * share the same Dispose pattern: they release the designer container when there is one and then
- * always call the base Dispose. MainForm exposes its grids and labels publicly, along with the
- * AddEntryHandler delegate. ProgressForm uses these to push newsgroup entries from its worker
- * thread into the main window and to copy the main window's summary text.
+ * class. Each constructor builds its controls first and then runs a second setup step that depends
+ * on them. All six forms share the same Dispose pattern: they release the designer container when
+ * there is one and then always call the base Dispose. MainForm exposes its grids and labels
+ * publicly, along with the AddEntryHandler delegate. ProgressForm uses these to push newsgroup
+ * entries from its worker thread into the main window and to copy the main window's summary text.
  */
 using System;
 using System.Text;
@@ -204,42 +203,6 @@ public sealed partial class CreditsForm : Form {
 	protected override void Dispose(bool disposing) {
 		if (disposing && (components != null)) { components.Dispose(); }
 		base.Dispose(disposing);
-	}
-}
-/// <summary>
-/// Serialization goes through ISerializable, so only the three values written in GetObjectData are
-/// saved and restored.
-/// </summary>
-[Serializable]
-public sealed class EmailRecord : ISerializable {
-	public Guid Id;
-	public string Address;
-	public bool IsEnabled;
-	public EmailRecord(string address) {
-		// Every new record gets a fresh Guid. Two records built from the same text, for example
-		// the same group name listed twice, are therefore still distinct by Id.
-		Id = System.Guid.NewGuid();
-		this.Address = address;
-		// New records start enabled. Only the deserializing constructor can produce a record whose
-		// flag is false.
-		IsEnabled = true;
-	}
-	public EmailRecord(SerializationInfo info, StreamingContext context) {
-		// Reads back the Guid text that GetObjectData wrote. new Guid(string) throws
-		// FormatException if the stored text is not a valid Guid.
-		Id = new Guid(info.GetString("GroupId"));
-		Address = info.GetString("GroupName");
-		// These three key names must match the ones in GetObjectData exactly. If either side is
-		// renamed, info.GetString or GetBoolean throws SerializationException when reading data
-		// saved with the old name.
-		IsEnabled = info.GetBoolean("SubGroups");
-	}
-	public void GetObjectData(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) {
-		// The Id is stored as its string form rather than as a Guid, which is why the constructor
-		// parses it back with new Guid.
-		info.AddValue("GroupId", this.Id.ToString(), typeof(string));
-		info.AddValue("GroupName", Address, typeof(string));
-		info.AddValue("SubGroups", IsEnabled, typeof(bool));
 	}
 }
 public sealed partial class GrabberForm : Form {
