@@ -121,7 +121,7 @@ public sealed class AboutForm2 : Form
     {
         try
         {
-            Process Proc = Process.Start(GetLinkText());
+            Process.Start(GetLinkText());
         }
         catch 
         { 

@@ -160,10 +160,10 @@ public sealed partial class MainForm : Form {
 	private System.Windows.Forms.ToolStripSeparator ToolStripSeparatorA;
 	private System.Windows.Forms.ToolStripMenuItem ExtEmailMenuC;
 	/// <summary>
-	/// Both counters start at zero, which is what new int() yields.
+	/// Both counters start at zero.
 	/// </summary>
-	private int iNewsgroupGrabberStatusHotTrackI = new int();
-	private int iCurrentWebpageCrawlIndex = new int();
+	private int iNewsgroupGrabberStatusHotTrackI = 0;
+	private int iCurrentWebpageCrawlIndex = 0;
 	/// <summary>
 	/// Stays null until a grab thread is assigned. Any code that uses it must check for null first.
 	/// </summary>

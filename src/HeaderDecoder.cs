@@ -9,13 +9,13 @@ internal sealed class HeaderDecoder
 
 	public static string DecodeHeader(string text)
 	{
-		Match mcode_text = Regex.Match(text, "=\\?(.*?)\\?(.)\\?(.*?)\\?=");
-        if (mcode_text.Success)
+		Match match = Regex.Match(text, "=\\?(.*?)\\?(.)\\?(.*?)\\?=");
+        if (match.Success)
         {
-            string code_text = mcode_text.Groups[1].Value;
+            string charset = match.Groups[1].Value;
 
-            string encoder = mcode_text.Groups[2].Value;
-            string encodedtext = mcode_text.Groups[3].Value;
+            string encoder = match.Groups[2].Value;
+            string encodedtext = match.Groups[3].Value;
 
             //1. decode encoder
             byte[] temp;
@@ -33,7 +33,7 @@ internal sealed class HeaderDecoder
                     break;
             }
 
-            //2. decode code_text
+            //2. decode charset
             System.Text.Encoding e = System.Text.Encoding.Default;
             encodedtext = e.GetString(temp);
 

@@ -111,7 +111,7 @@ public sealed class InputDialog : Form
     {
         if (GetInputText().Length == 0)
         {
-            DialogResult dres = MessageBox.Show(this, Language.Strings.IDS_NEWSGROUP_EMPTY, Language.Strings.IDS_ERROR, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(this, Language.Strings.IDS_NEWSGROUP_EMPTY, Language.Strings.IDS_ERROR, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 
             return;
         }

@@ -176,7 +176,7 @@ internal sealed class NntpClient
     {        
 		if(!IsConnected())
 		{
-            System.Windows.Forms.DialogResult dres = System.Windows.Forms.MessageBox.Show(Language.Strings.IDS_REQUEST_FAILED, Language.Strings.IDS_INFO, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+            System.Windows.Forms.MessageBox.Show(Language.Strings.IDS_REQUEST_FAILED, Language.Strings.IDS_INFO, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
 
             return null;
         }
@@ -220,7 +220,7 @@ internal sealed class NntpClient
 				}
             } while(outFlag == false);
 
-            return (string[])chkList.ToArray(System.Type.GetType("System.String", true));
+            return (string[])chkList.ToArray(typeof(string));
 		}
         else
             throw new Exception(Language.Strings.IDS_INVALID_RESPONCE + resp);
@@ -284,41 +284,25 @@ internal sealed class NntpClient
 	[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] 
 	public void AddArticleHeaderListener(ArticleHandler value)
 	{
-		ArticleHandler mulArticle;
-
-		mulArticle = this.m_articleHandler;
-		mulArticle = (ArticleHandler)System.Delegate.Combine(mulArticle, value);
-		this.m_articleHandler = mulArticle;
+		this.m_articleHandler += value;
 	}
 
 	[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] 
 	public void RemoveArticleHeaderListener(ArticleHandler value)
 	{
-		ArticleHandler mulArticle;
-
-		mulArticle = this.m_articleHandler;
-		mulArticle = (ArticleHandler)System.Delegate.Remove(mulArticle, value);
-		this.m_articleHandler = mulArticle;
+		this.m_articleHandler -= value;
 	}
 
 	[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] 
 	public void AddGroupListListener(StatusHandler value)
 	{
-		StatusHandler mulStatus;
-
-		mulStatus = this.m_groupListHandler;
-		mulStatus = (StatusHandler)System.Delegate.Combine(mulStatus, value);
-		this.m_groupListHandler = mulStatus;
+		this.m_groupListHandler += value;
 	}
 
 	[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] 
 	public void RemoveGroupListListener(StatusHandler value)
 	{
-		StatusHandler mulStatus;
-
-		mulStatus = this.m_groupListHandler;
-		mulStatus = (StatusHandler)System.Delegate.Remove(mulStatus, value);
-		this.m_groupListHandler = mulStatus;
+		this.m_groupListHandler -= value;
 	}
 
     #region Private Command
@@ -363,19 +347,19 @@ internal sealed class NntpClient
                         line.Replace("&#9;", "\t");
 						string[] tempArray = line.Split('\t');
 						
-						NNTPEmailsGrabber.ArticleHeader m_ArticleOverview = new NNTPEmailsGrabber.ArticleHeader();
-						m_ArticleOverview.NewsServer	= m_sServer;
-						m_ArticleOverview.NewsGroup	= m_gaGroup.GroupName;
-						m_ArticleOverview.ID			= tempArray[0];
-						m_ArticleOverview.Subject		= HeaderDecoder.DecodeHeader(tempArray[1]);
-						m_ArticleOverview.From		= HeaderDecoder.DecodeHeader(tempArray[2]);
-						m_ArticleOverview.Date		= tempArray[3];
+						NNTPEmailsGrabber.ArticleHeader header = new NNTPEmailsGrabber.ArticleHeader();
+						header.NewsServer	= m_sServer;
+						header.NewsGroup	= m_gaGroup.GroupName;
+						header.ID			= tempArray[0];
+						header.Subject		= HeaderDecoder.DecodeHeader(tempArray[1]);
+						header.From		= HeaderDecoder.DecodeHeader(tempArray[2]);
+						header.Date		= tempArray[3];
 
-						ArticleList.Add(m_ArticleOverview);
+						ArticleList.Add(header);
 
 						//Fire event
 						if(m_articleHandler != null)
-							m_articleHandler(this, m_ArticleOverview);
+							m_articleHandler(this, header);
 						}
                 }while(outFlag == false);
 

@@ -9,7 +9,6 @@ using System.Runtime.Serialization.Formatters.Binary;
 public sealed class ServerStore : ISerializable {
 	public NNTPEmailsGrabber.NNTPServers ServerList = new NNTPEmailsGrabber.NNTPServers();
 	static ServerStore() {
-		Instance = new ServerStore();
 		fileName = StringTable.GetString(-680803923);
 		Instance = new ServerStore();
 		if (!(File.Exists(fileName))) {
