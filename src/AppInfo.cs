@@ -35,7 +35,7 @@ public sealed class AppInfo
 
 	private static Mutex mutex;
 
-	public static bool IsFirstInstance()
+	public static bool IsAnotherInstanceRunning()
 	{
 		bool createdNew;
 		mutex = new Mutex(false, StringTable.GetString(-680788053) + GetProcessName(), out createdNew);

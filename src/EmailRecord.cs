@@ -8,13 +8,13 @@ using System.Runtime.Serialization;
 [Serializable]
 public sealed class EmailRecord : ISerializable {
 	public Guid Id;
-	public string Address;
+	public string GroupName;
 	public bool IsEnabled;
-	public EmailRecord(string address) {
+	public EmailRecord(string groupName) {
 		// Every new record gets a fresh Guid. Two records built from the same text, for example
 		// the same group name listed twice, are therefore still distinct by Id.
 		Id = System.Guid.NewGuid();
-		this.Address = address;
+		this.GroupName = groupName;
 		// New records start enabled. Only the deserializing constructor can produce a record whose
 		// flag is false.
 		IsEnabled = true;
@@ -23,7 +23,7 @@ public sealed class EmailRecord : ISerializable {
 		// Reads back the Guid text that GetObjectData wrote. new Guid(string) throws
 		// FormatException if the stored text is not a valid Guid.
 		Id = new Guid(info.GetString("GroupId"));
-		Address = info.GetString("GroupName");
+		GroupName = info.GetString("GroupName");
 		// These three key names must match the ones in GetObjectData exactly. If either side is
 		// renamed, info.GetString or GetBoolean throws SerializationException when reading data
 		// saved with the old name.
@@ -33,7 +33,7 @@ public sealed class EmailRecord : ISerializable {
 		// The Id is stored as its string form rather than as a Guid, which is why the constructor
 		// parses it back with new Guid.
 		info.AddValue("GroupId", this.Id.ToString(), typeof(string));
-		info.AddValue("GroupName", Address, typeof(string));
+		info.AddValue("GroupName", GroupName, typeof(string));
 		info.AddValue("SubGroups", IsEnabled, typeof(bool));
 	}
 }

@@ -140,9 +140,9 @@ public sealed partial class MainForm : Form {
 	private System.Windows.Forms.Label Label10;
 	private System.Windows.Forms.ToolStripButton toolStripButton15;
 	private System.Windows.Forms.DataGridViewCheckBoxColumn dgColSelected;
-	private System.Windows.Forms.DataGridViewTextBoxColumn dgColWPUrl;
+	private System.Windows.Forms.DataGridViewTextBoxColumn dgColNewsGroup;
 	private System.Windows.Forms.DataGridViewCheckBoxColumn dataGridViewCheckBoxColumn1;
-	private System.Windows.Forms.DataGridViewTextBoxColumn dgColLvl;
+	private System.Windows.Forms.DataGridViewTextBoxColumn dgColPort;
 	private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn1;
 	private System.Windows.Forms.ContextMenuStrip KontextEmailItemList;
 	private System.Windows.Forms.ToolStripMenuItem copyAllToolStripMenuItem;
@@ -182,11 +182,11 @@ public sealed partial class MainForm : Form {
 	}
 
 	/// <summary>
-	/// ProgressForm wraps mainForm.BuildLayout in this delegate. It passes the delegate through
+	/// ProgressForm wraps mainForm.AddNewsGroupRow in this delegate. It passes the delegate through
 	/// Control.Invoke, so the background thread hands each EmailRecord to UI-thread code instead of
 	/// touching the main window's controls itself.
 	/// </summary>
-	public delegate void AddEntryHandler(EmailRecord theString);
+	public delegate void AddEntryHandler(EmailRecord entry);
 }
 
 public sealed partial class CreditsForm : Form {

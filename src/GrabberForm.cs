@@ -165,8 +165,8 @@ public sealed partial class GrabberForm : Form {
 					break;
 				}
 				if (group.IsEnabled) {
-					UpdateStatus(server.Host, group.Address);
-					if (client.SelectGroup(group.Address) >= 0) {
+					UpdateStatus(server.Host, group.GroupName);
+					if (client.SelectGroup(group.GroupName) >= 0) {
 						client.GetCurrentGroupOverviews();
 					}
 				}

@@ -29,13 +29,13 @@ public sealed partial class MainForm : Form {
 		this.queueGrid = new System.Windows.Forms.DataGridView();
 		this.dataGridViewCheckBoxColumn1 = new System.Windows.Forms.DataGridViewCheckBoxColumn();
 		this.dataGridViewTextBoxColumn1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-		this.dgColLvl = new System.Windows.Forms.DataGridViewTextBoxColumn();
+		this.dgColPort = new System.Windows.Forms.DataGridViewTextBoxColumn();
 		this.Panel7 = new System.Windows.Forms.Panel();
 		this.Label24 = new System.Windows.Forms.Label();
 		this.Label25 = new System.Windows.Forms.Label();
 		this.resultGrid = new System.Windows.Forms.DataGridView();
 		this.dgColSelected = new System.Windows.Forms.DataGridViewCheckBoxColumn();
-		this.dgColWPUrl = new System.Windows.Forms.DataGridViewTextBoxColumn();
+		this.dgColNewsGroup = new System.Windows.Forms.DataGridViewTextBoxColumn();
 		this.KontextNewsGroupContextMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
 		this.AddNewsGroupToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.EditNewsGroupToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -186,7 +186,7 @@ public sealed partial class MainForm : Form {
 		// 
 		this.queueGrid.AllowUserToAddRows = false;
 		this.queueGrid.AllowUserToDeleteRows = false;
-		this.queueGrid.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.dataGridViewCheckBoxColumn1, this.dataGridViewTextBoxColumn1, this.dgColLvl });
+		this.queueGrid.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.dataGridViewCheckBoxColumn1, this.dataGridViewTextBoxColumn1, this.dgColPort });
 		this.queueGrid.Dock = System.Windows.Forms.DockStyle.Fill;
 		this.queueGrid.MultiSelect = false;
 		this.queueGrid.Name = "queueGrid";
@@ -209,12 +209,12 @@ public sealed partial class MainForm : Form {
 		this.dataGridViewTextBoxColumn1.Name = "dataGridViewTextBoxColumn1";
 		this.dataGridViewTextBoxColumn1.ReadOnly = true;
 		// 
-		// dgColLvl
+		// dgColPort
 		// 
-		this.dgColLvl.HeaderText = "Port";
-		this.dgColLvl.Name = "dgColLvl";
-		this.dgColLvl.ReadOnly = true;
-		this.dgColLvl.Width = 50;
+		this.dgColPort.HeaderText = "Port";
+		this.dgColPort.Name = "dgColPort";
+		this.dgColPort.ReadOnly = true;
+		this.dgColPort.Width = 50;
 		// 
 		// Panel7
 		// 
@@ -241,7 +241,7 @@ public sealed partial class MainForm : Form {
 		// 
 		this.resultGrid.AllowUserToAddRows = false;
 		this.resultGrid.AllowUserToDeleteRows = false;
-		this.resultGrid.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.dgColSelected, this.dgColWPUrl });
+		this.resultGrid.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.dgColSelected, this.dgColNewsGroup });
 		this.resultGrid.ContextMenuStrip = this.KontextNewsGroupContextMenu;
 		this.resultGrid.Dock = System.Windows.Forms.DockStyle.Fill;
 		this.resultGrid.MultiSelect = false;
@@ -257,12 +257,12 @@ public sealed partial class MainForm : Form {
 		this.dgColSelected.Name = "dgColSelected";
 		this.dgColSelected.Width = 30;
 		// 
-		// dgColWPUrl
+		// dgColNewsGroup
 		// 
-		this.dgColWPUrl.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
-		this.dgColWPUrl.HeaderText = "Newsgroup";
-		this.dgColWPUrl.Name = "dgColWPUrl";
-		this.dgColWPUrl.ReadOnly = true;
+		this.dgColNewsGroup.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+		this.dgColNewsGroup.HeaderText = "Newsgroup";
+		this.dgColNewsGroup.Name = "dgColNewsGroup";
+		this.dgColNewsGroup.ReadOnly = true;
 		// 
 		// KontextNewsGroupContextMenu
 		// 
@@ -469,8 +469,8 @@ public sealed partial class MainForm : Form {
 	/// <summary>
 	/// Adds one newsgroup to resultGrid and counts the rows in summaryLabel.
 	/// </summary>
-	public void BuildLayout(EmailRecord entry) {
-		int index = resultGrid.Rows.Add(entry.IsEnabled, entry.Address);
+	public void AddNewsGroupRow(EmailRecord entry) {
+		int index = resultGrid.Rows.Add(entry.IsEnabled, entry.GroupName);
 		resultGrid.Rows[index].Tag = entry;
 		summaryLabel.Text = resultGrid.Rows.Count.ToString();
 	}
@@ -490,7 +490,7 @@ public sealed partial class MainForm : Form {
 		summaryLabel.Text = "0";
 		if (SelectedServer() != null) {
 			foreach (EmailRecord group in SelectedServer().Groups) {
-				BuildLayout(group);
+				AddNewsGroupRow(group);
 			}
 		}
 	}
@@ -529,7 +529,7 @@ public sealed partial class MainForm : Form {
 		if (SelectedServer() == null) {
 			return;
 		}
-		ProgressForm.session = SelectedServer();
+		ProgressForm.server = SelectedServer();
 		resultGrid.Rows.Clear();
 		summaryLabel.Text = "0";
 		using (ProgressForm form = new ProgressForm()) {
@@ -593,7 +593,7 @@ public sealed partial class MainForm : Form {
 			if (dialog.ShowDialog(this) == DialogResult.OK) {
 				EmailRecord group = new EmailRecord(dialog.GetInputText());
 				server.Groups.Add(group);
-				BuildLayout(group);
+				AddNewsGroupRow(group);
 			}
 		}
 	}
@@ -604,10 +604,10 @@ public sealed partial class MainForm : Form {
 		}
 		EmailRecord group = (EmailRecord)resultGrid.CurrentRow.Tag;
 		using (InputDialog dialog = new InputDialog(InputDialog.WindowType.Update, SelectedServer())) {
-			dialog.SetInputText(group.Address);
+			dialog.SetInputText(group.GroupName);
 			if (dialog.ShowDialog(this) == DialogResult.OK) {
-				group.Address = dialog.GetInputText();
-				resultGrid.CurrentRow.Cells[1].Value = group.Address;
+				group.GroupName = dialog.GetInputText();
+				resultGrid.CurrentRow.Cells[1].Value = group.GroupName;
 			}
 		}
 	}

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 internal static class Program {
 	[STAThread]
 	private static void Main() {
-		if (AppInfo.IsFirstInstance()) {
+		if (AppInfo.IsAnotherInstanceRunning()) {
 			return;
 		}
 		Application.EnableVisualStyles();

@@ -27,7 +27,7 @@ public sealed class ProgressForm : Form
 		InitializeAppearance();
 	}
 
-	public static NntpServer session = null;
+	public static NntpServer server = null;
 
 	private void InitializeAppearance()
 	{
@@ -80,8 +80,8 @@ public sealed class ProgressForm : Form
 		{
 			NntpClient client = new NntpClient();
 			this.Invoke(new MethodInvoker(delegate { ProductVersionLabel.Text = string.Empty; labelA.Text = StringTable.GetString(-680795609); }));
-			string host = session.Host;
-			int port = session.Port;
+			string host = server.Host;
+			int port = server.Port;
 			client.AddGroupListListener(new StatusHandler(OnGroupFound));
 			try
 			{
@@ -98,7 +98,7 @@ public sealed class ProgressForm : Form
 			}
 			try
 			{
-				session.Groups.Clear();
+				server.Groups.Clear();
 				client.ListGroups();
 			}
 			catch
@@ -116,7 +116,7 @@ public sealed class ProgressForm : Form
 	{
 		Application.DoEvents();
 		Application.DoEvents();
-		ProductVersionLabel.Text = entry.Address;
+		ProductVersionLabel.Text = entry.GroupName;
 		labelA.Text = mainForm.summaryLabel.Text;
 		Application.DoEvents();
 		Application.DoEvents();
@@ -125,8 +125,8 @@ public sealed class ProgressForm : Form
 	private void OnGroupFound(object sender, string groupName)
 	{
 		EmailRecord entry = new EmailRecord(groupName);
-		session.Groups.Add(entry);
-		MainForm.AddEntryHandler addEntry = new MainForm.AddEntryHandler(mainForm.BuildLayout);
+		server.Groups.Add(entry);
+		MainForm.AddEntryHandler addEntry = new MainForm.AddEntryHandler(mainForm.AddNewsGroupRow);
 		this.Invoke(addEntry, new object[] { entry });
 		Application.DoEvents();
 		Application.DoEvents();

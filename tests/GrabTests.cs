@@ -17,7 +17,7 @@ public class GrabTests {
 		using (MainForm form = Ui.NewMainForm(server)) {
 			var shown = Ui.Answer(() => Ui.Click(form, "mnuNewsGroupImport"), f => f is ProgressForm);
 			Assert.Equal(new[] { "Importing newsgroups" }, shown);
-			var groups = server.Groups.Cast<EmailRecord>().Select(g => g.Address).ToList();
+			var groups = server.Groups.Cast<EmailRecord>().Select(g => g.GroupName).ToList();
 			Assert.Contains("local.talk", groups);
 			Assert.Contains("local.test", groups);
 			Assert.DoesNotContain("old.group", groups);
@@ -41,7 +41,7 @@ public class GrabTests {
 				return Ui.CloseMessage(f);
 			});
 			Assert.Equal(Thread.CurrentThread.ManagedThreadId, messageThread);
-			Assert.Equal(new[] { "local.talk" }, server.Groups.Cast<EmailRecord>().Select(g => g.Address));
+			Assert.Equal(new[] { "local.talk" }, server.Groups.Cast<EmailRecord>().Select(g => g.GroupName));
 			Assert.Equal(new[] { "local.talk" }, Ui.Column(form.resultGrid, 1));
 		}
 	}

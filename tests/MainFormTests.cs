@@ -98,10 +98,10 @@ public class MainFormTests {
 			Assert.Equal("2", form.summaryLabel.Text);
 			form.resultGrid.CurrentCell = form.resultGrid.Rows[1].Cells[1];
 			Ui.Answer(() => Ui.Click(form, "EditNewsGroupToolStripMenuItem"), Input("local.general"));
-			Assert.Equal(new[] { "local.talk", "local.general" }, server.Groups.Cast<EmailRecord>().Select(g => g.Address));
+			Assert.Equal(new[] { "local.talk", "local.general" }, server.Groups.Cast<EmailRecord>().Select(g => g.GroupName));
 			form.resultGrid.CurrentCell = form.resultGrid.Rows[0].Cells[1];
 			Ui.Click(form, "DeleteNewsGroupToolStripMenuItem");
-			Assert.Equal(new[] { "local.general" }, server.Groups.Cast<EmailRecord>().Select(g => g.Address));
+			Assert.Equal(new[] { "local.general" }, server.Groups.Cast<EmailRecord>().Select(g => g.GroupName));
 			Assert.Equal(new[] { "local.general" }, Ui.Column(form.resultGrid, 1));
 			Assert.Equal("1", form.summaryLabel.Text);
 		}
@@ -117,6 +117,6 @@ public class MainFormTests {
 		typeof(ServerStore).TypeInitializer.Invoke(null, null);
 		NntpServer loaded = ServerStore.Instance.ServerList.Cast<NntpServer>().Single();
 		Assert.Equal(new object[] { server.Id, "127.0.0.1", 119, false }, new object[] { loaded.Id, loaded.Host, loaded.Port, loaded.IsEnabled });
-		Assert.Equal(new[] { "local.talk:False", "local.test:True" }, loaded.Groups.Cast<EmailRecord>().Select(g => g.Address + ":" + g.IsEnabled));
+		Assert.Equal(new[] { "local.talk:False", "local.test:True" }, loaded.Groups.Cast<EmailRecord>().Select(g => g.GroupName + ":" + g.IsEnabled));
 	}
 }

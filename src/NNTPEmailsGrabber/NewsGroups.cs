@@ -20,7 +20,7 @@ namespace NNTPEmailsGrabber {
 		}
 		public bool Contains(string groupName) {
 			foreach (EmailRecord group in list) {
-				if (group.Address == groupName) {
+				if (group.GroupName == groupName) {
 					return true;
 				}
 			}
