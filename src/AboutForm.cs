@@ -5,14 +5,14 @@ using System.Windows.Forms;
 public sealed partial class AboutForm : Form {
 	private void InitializeComponent() {
 		this.labelProductName = new System.Windows.Forms.Label();
-		this.labelCopyright = new System.Windows.Forms.Label();
+		this.labelVersion = new System.Windows.Forms.Label();
 		this.MailDevelopedByLabel = new System.Windows.Forms.Label();
 		this.labelTrialVersion = new System.Windows.Forms.Label();
-		this.groupBoxb = new System.Windows.Forms.GroupBox();
+		this.machineIdGroupBox = new System.Windows.Forms.GroupBox();
 		this.dgChecksumTextBox = new System.Windows.Forms.RichTextBox();
-		this.WEBSITELINKDB = new System.Windows.Forms.LinkLabel();
+		this.websiteLinkLabel = new System.Windows.Forms.LinkLabel();
 		this.okButton = new System.Windows.Forms.Button();
-		this.groupBoxb.SuspendLayout();
+		this.machineIdGroupBox.SuspendLayout();
 		this.SuspendLayout();
 		// 
 		// labelProductName
@@ -22,11 +22,11 @@ public sealed partial class AboutForm : Form {
 		this.labelProductName.Location = new System.Drawing.Point(12, 12);
 		this.labelProductName.Name = "labelProductName";
 		// 
-		// labelCopyright
+		// labelVersion
 		// 
-		this.labelCopyright.AutoSize = true;
-		this.labelCopyright.Location = new System.Drawing.Point(12, 34);
-		this.labelCopyright.Name = "labelCopyright";
+		this.labelVersion.AutoSize = true;
+		this.labelVersion.Location = new System.Drawing.Point(12, 34);
+		this.labelVersion.Name = "labelVersion";
 		// 
 		// MailDevelopedByLabel
 		// 
@@ -48,21 +48,21 @@ public sealed partial class AboutForm : Form {
 		this.dgChecksumTextBox.ReadOnly = true;
 		this.dgChecksumTextBox.Size = new System.Drawing.Size(284, 22);
 		// 
-		// groupBoxb
+		// machineIdGroupBox
 		// 
-		this.groupBoxb.Controls.Add(this.dgChecksumTextBox);
-		this.groupBoxb.Location = new System.Drawing.Point(12, 100);
-		this.groupBoxb.Name = "groupBoxb";
-		this.groupBoxb.Size = new System.Drawing.Size(300, 48);
-		this.groupBoxb.Text = "Machine ID";
+		this.machineIdGroupBox.Controls.Add(this.dgChecksumTextBox);
+		this.machineIdGroupBox.Location = new System.Drawing.Point(12, 100);
+		this.machineIdGroupBox.Name = "machineIdGroupBox";
+		this.machineIdGroupBox.Size = new System.Drawing.Size(300, 48);
+		this.machineIdGroupBox.Text = "Machine ID";
 		// 
-		// WEBSITELINKDB
+		// websiteLinkLabel
 		// 
-		this.WEBSITELINKDB.AutoSize = true;
-		this.WEBSITELINKDB.Location = new System.Drawing.Point(12, 160);
-		this.WEBSITELINKDB.Name = "WEBSITELINKDB";
-		this.WEBSITELINKDB.Text = "https://www.rfc-editor.org/rfc/rfc2047";
-		this.WEBSITELINKDB.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.WEBSITELINKDB_LinkClicked);
+		this.websiteLinkLabel.AutoSize = true;
+		this.websiteLinkLabel.Location = new System.Drawing.Point(12, 160);
+		this.websiteLinkLabel.Name = "websiteLinkLabel";
+		this.websiteLinkLabel.Text = "https://www.rfc-editor.org/rfc/rfc2047";
+		this.websiteLinkLabel.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.websiteLinkLabel_LinkClicked);
 		// 
 		// okButton
 		// 
@@ -77,18 +77,18 @@ public sealed partial class AboutForm : Form {
 		this.AcceptButton = this.okButton;
 		this.ClientSize = new System.Drawing.Size(324, 218);
 		this.Controls.Add(this.labelProductName);
-		this.Controls.Add(this.labelCopyright);
+		this.Controls.Add(this.labelVersion);
 		this.Controls.Add(this.MailDevelopedByLabel);
 		this.Controls.Add(this.labelTrialVersion);
-		this.Controls.Add(this.groupBoxb);
-		this.Controls.Add(this.WEBSITELINKDB);
+		this.Controls.Add(this.machineIdGroupBox);
+		this.Controls.Add(this.websiteLinkLabel);
 		this.Controls.Add(this.okButton);
 		this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
 		this.MaximizeBox = false;
 		this.MinimizeBox = false;
 		this.Name = "AboutForm";
 		this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-		this.groupBoxb.ResumeLayout(false);
+		this.machineIdGroupBox.ResumeLayout(false);
 		this.ResumeLayout(false);
 		this.PerformLayout();
 	}
@@ -97,15 +97,15 @@ public sealed partial class AboutForm : Form {
 		Icon = Resources2.AppIcon();
 		Text = Language.Strings.IDS_ABOUT;
 		labelProductName.Text = AppInfo.GetProductName();
-		labelCopyright.Text = "Version " + AppInfo.GetMajorVersion() + "." + AppInfo.GetMinorVersion();
+		labelVersion.Text = "Version " + AppInfo.GetMajorVersion() + "." + AppInfo.GetMinorVersion();
 		MailDevelopedByLabel.Text = AppInfo.GetCompanyName();
 		dgChecksumTextBox.Text = WmiInfo.QueryFirstWmiValue();
 		labelTrialVersion.Text = "Trial version";
 	}
 
-	private void WEBSITELINKDB_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
+	private void websiteLinkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
 		try {
-			Process.Start(WEBSITELINKDB.Text);
+			Process.Start(websiteLinkLabel.Text);
 		} catch {
 		}
 	}

@@ -4,7 +4,7 @@
  * on them. All six forms share the same Dispose pattern: they release the designer container when
  * there is one and then always call the base Dispose. MainForm exposes its grids and labels
  * publicly, along with the AddEntryHandler delegate. ProgressForm uses these to push newsgroup
- * entries from its worker thread into the main window and to copy the main window's summary text.
+ * entries from its worker thread into the main window and to copy the main window's newsgroup count.
  */
 using System;
 using System.Text;
@@ -47,19 +47,19 @@ public sealed partial class LoginForm : Form {
 public sealed partial class AboutForm : Form {
 	private System.ComponentModel.IContainer components = null;
 	private System.Windows.Forms.Label MailDevelopedByLabel;
-	private System.Windows.Forms.Label labelCopyright;
+	private System.Windows.Forms.Label labelVersion;
 	private System.Windows.Forms.Label labelProductName;
 	private System.Windows.Forms.GroupBox groupBoxc;
 	private System.Windows.Forms.Label labelTrialVersion;
 	private System.Windows.Forms.GroupBox groupBoxe;
-	private System.Windows.Forms.LinkLabel WEBSITELINKDB;
+	private System.Windows.Forms.LinkLabel websiteLinkLabel;
 	private System.Windows.Forms.LinkLabel LINKLABELDB;
 	private System.Windows.Forms.Label MailDevelopedByLabel2;
 	private System.Windows.Forms.Label labelCopyright2;
 	private System.Windows.Forms.Button okButton;
 	private System.Windows.Forms.RichTextBox dgChecksumTextBox;
 	private System.Windows.Forms.PictureBox pictureBox2;
-	private System.Windows.Forms.GroupBox groupBoxb;
+	private System.Windows.Forms.GroupBox machineIdGroupBox;
 	private System.Windows.Forms.RichTextBox infoTextBox;
 	private System.Windows.Forms.Label labelCopyright3;
 
@@ -122,21 +122,21 @@ public sealed partial class MainForm : Form {
 	private System.Windows.Forms.DataGridViewCheckBoxColumn dgChkSelected;
 	private System.Windows.Forms.DataGridViewTextBoxColumn dgColEmailAddress;
 	private System.Windows.Forms.DataGridViewTextBoxColumn dgColDateCollected;
-	public System.Windows.Forms.DataGridView resultGrid;
+	public System.Windows.Forms.DataGridView newsGroupGrid;
 	private System.Windows.Forms.Panel Panel2;
 	private System.Windows.Forms.Label Label7;
 	/// <summary>
 	/// Public because ProgressForm.ShowEntry copies this label's text into its own status label
 	/// each time a newsgroup is found.
 	/// </summary>
-	public System.Windows.Forms.Label summaryLabel;
+	public System.Windows.Forms.Label newsGroupCountLabel;
 	private System.Windows.Forms.Panel Panel1;
 	/// <summary>
-	/// The queue grid and progressLabel are public, like the other grids, so other forms can read
+	/// The server grid and emailCountLabel are public, like the other grids, so other forms can read
 	/// or update them.
 	/// </summary>
-	public System.Windows.Forms.DataGridView queueGrid;
-	public System.Windows.Forms.Label progressLabel;
+	public System.Windows.Forms.DataGridView serverGrid;
+	public System.Windows.Forms.Label emailCountLabel;
 	private System.Windows.Forms.Label Label10;
 	private System.Windows.Forms.ToolStripButton toolStripButton15;
 	private System.Windows.Forms.DataGridViewCheckBoxColumn dgColSelected;
@@ -211,14 +211,14 @@ public sealed partial class GrabberForm : Form {
 	private System.Windows.Forms.Label ProductVersionLabel;
 	private System.Windows.Forms.PictureBox pictureBoxProductLogo;
 	private System.Windows.Forms.Button buttonCancel;
-	private System.Windows.Forms.Label labelStep2;
+	private System.Windows.Forms.Label serverCaptionLabel;
 	private System.Windows.Forms.Button okButton;
-	private System.Windows.Forms.Label labelStep3;
-	private System.Windows.Forms.Label labelA;
-	private System.Windows.Forms.Label labelStep4;
-	private System.Windows.Forms.Timer timerA;
-	private System.Windows.Forms.Label labelStep5;
-	private System.Windows.Forms.Label labelStep6;
+	private System.Windows.Forms.Label serverLabel;
+	private System.Windows.Forms.Label hitsLabel;
+	private System.Windows.Forms.Label groupCaptionLabel;
+	private System.Windows.Forms.Timer startTimer;
+	private System.Windows.Forms.Label groupLabel;
+	private System.Windows.Forms.Label hitsCaptionLabel;
 	/// <summary>
 	/// This field is static, so one MainForm reference is shared by every GrabberForm instance.
 	/// </summary>
@@ -249,17 +249,17 @@ public sealed partial class GrabberForm : Form {
 }
 public sealed partial class SettingsForm : Form {
 	private System.ComponentModel.IContainer components = null;
-	private System.Windows.Forms.Button OKButtonA;
+	private System.Windows.Forms.Button okButton;
 	private System.Windows.Forms.GroupBox groupBox1;
 	private System.Windows.Forms.Button cancelButton;
 	private System.Windows.Forms.Button button1;
-	private System.Windows.Forms.TextBox txtSmtpServer;
+	private System.Windows.Forms.TextBox txtHost;
 	private System.Windows.Forms.Label label2;
-	private System.Windows.Forms.TextBox txtSender;
+	private System.Windows.Forms.TextBox txtTimeout;
 	private System.Windows.Forms.Label label3;
 	private System.Windows.Forms.Label Label1;
 	private System.Windows.Forms.TextBox textBox1;
-	private System.Windows.Forms.Label txtSmtpPorts;
+	private System.Windows.Forms.Label labelPort;
 	private System.Windows.Forms.TextBox textBox2;
 	public SettingsForm() {
 		// The controls are built before ApplyLayout runs, because the layout step positions

@@ -13,15 +13,15 @@ public sealed partial class GrabberForm : Form {
 	private void BuildInterface() {
 		this.components = new System.ComponentModel.Container();
 		this.JetEmailExtractorLabel = new System.Windows.Forms.Label();
-		this.labelStep2 = new System.Windows.Forms.Label();
-		this.labelStep3 = new System.Windows.Forms.Label();
-		this.labelStep4 = new System.Windows.Forms.Label();
-		this.labelStep5 = new System.Windows.Forms.Label();
-		this.labelStep6 = new System.Windows.Forms.Label();
-		this.labelA = new System.Windows.Forms.Label();
+		this.serverCaptionLabel = new System.Windows.Forms.Label();
+		this.serverLabel = new System.Windows.Forms.Label();
+		this.groupCaptionLabel = new System.Windows.Forms.Label();
+		this.groupLabel = new System.Windows.Forms.Label();
+		this.hitsCaptionLabel = new System.Windows.Forms.Label();
+		this.hitsLabel = new System.Windows.Forms.Label();
 		this.okButton = new System.Windows.Forms.Button();
 		this.buttonCancel = new System.Windows.Forms.Button();
-		this.timerA = new System.Windows.Forms.Timer(this.components);
+		this.startTimer = new System.Windows.Forms.Timer(this.components);
 		this.SuspendLayout();
 		// 
 		// JetEmailExtractorLabel
@@ -31,45 +31,45 @@ public sealed partial class GrabberForm : Form {
 		this.JetEmailExtractorLabel.Name = "JetEmailExtractorLabel";
 		this.JetEmailExtractorLabel.Text = "Grabbing e-mail addresses...";
 		// 
-		// labelStep2
+		// serverCaptionLabel
 		// 
-		this.labelStep2.AutoSize = true;
-		this.labelStep2.Location = new System.Drawing.Point(12, 36);
-		this.labelStep2.Name = "labelStep2";
-		this.labelStep2.Text = "Server:";
+		this.serverCaptionLabel.AutoSize = true;
+		this.serverCaptionLabel.Location = new System.Drawing.Point(12, 36);
+		this.serverCaptionLabel.Name = "serverCaptionLabel";
+		this.serverCaptionLabel.Text = "Server:";
 		// 
-		// labelStep3
+		// serverLabel
 		// 
-		this.labelStep3.AutoSize = true;
-		this.labelStep3.Location = new System.Drawing.Point(110, 36);
-		this.labelStep3.Name = "labelStep3";
+		this.serverLabel.AutoSize = true;
+		this.serverLabel.Location = new System.Drawing.Point(110, 36);
+		this.serverLabel.Name = "serverLabel";
 		// 
-		// labelStep4
+		// groupCaptionLabel
 		// 
-		this.labelStep4.AutoSize = true;
-		this.labelStep4.Location = new System.Drawing.Point(12, 58);
-		this.labelStep4.Name = "labelStep4";
-		this.labelStep4.Text = "Newsgroup:";
+		this.groupCaptionLabel.AutoSize = true;
+		this.groupCaptionLabel.Location = new System.Drawing.Point(12, 58);
+		this.groupCaptionLabel.Name = "groupCaptionLabel";
+		this.groupCaptionLabel.Text = "Newsgroup:";
 		// 
-		// labelStep5
+		// groupLabel
 		// 
-		this.labelStep5.AutoSize = true;
-		this.labelStep5.Location = new System.Drawing.Point(110, 58);
-		this.labelStep5.Name = "labelStep5";
+		this.groupLabel.AutoSize = true;
+		this.groupLabel.Location = new System.Drawing.Point(110, 58);
+		this.groupLabel.Name = "groupLabel";
 		// 
-		// labelStep6
+		// hitsCaptionLabel
 		// 
-		this.labelStep6.AutoSize = true;
-		this.labelStep6.Location = new System.Drawing.Point(12, 80);
-		this.labelStep6.Name = "labelStep6";
-		this.labelStep6.Text = "New addresses:";
+		this.hitsCaptionLabel.AutoSize = true;
+		this.hitsCaptionLabel.Location = new System.Drawing.Point(12, 80);
+		this.hitsCaptionLabel.Name = "hitsCaptionLabel";
+		this.hitsCaptionLabel.Text = "New addresses:";
 		// 
-		// labelA
+		// hitsLabel
 		// 
-		this.labelA.AutoSize = true;
-		this.labelA.Location = new System.Drawing.Point(110, 80);
-		this.labelA.Name = "labelA";
-		this.labelA.Text = "0";
+		this.hitsLabel.AutoSize = true;
+		this.hitsLabel.Location = new System.Drawing.Point(110, 80);
+		this.hitsLabel.Name = "hitsLabel";
+		this.hitsLabel.Text = "0";
 		// 
 		// okButton
 		// 
@@ -90,20 +90,20 @@ public sealed partial class GrabberForm : Form {
 		this.buttonCancel.Text = "Cancel";
 		this.buttonCancel.Click += new System.EventHandler(this.buttonCancel_Click);
 		// 
-		// timerA
+		// startTimer
 		// 
-		this.timerA.Tick += new System.EventHandler(this.timerA_Tick);
+		this.startTimer.Tick += new System.EventHandler(this.startTimer_Tick);
 		// 
 		// GrabberForm
 		// 
 		this.ClientSize = new System.Drawing.Size(362, 142);
 		this.Controls.Add(this.JetEmailExtractorLabel);
-		this.Controls.Add(this.labelStep2);
-		this.Controls.Add(this.labelStep3);
-		this.Controls.Add(this.labelStep4);
-		this.Controls.Add(this.labelStep5);
-		this.Controls.Add(this.labelStep6);
-		this.Controls.Add(this.labelA);
+		this.Controls.Add(this.serverCaptionLabel);
+		this.Controls.Add(this.serverLabel);
+		this.Controls.Add(this.groupCaptionLabel);
+		this.Controls.Add(this.groupLabel);
+		this.Controls.Add(this.hitsCaptionLabel);
+		this.Controls.Add(this.hitsLabel);
 		this.Controls.Add(this.okButton);
 		this.Controls.Add(this.buttonCancel);
 		this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
@@ -125,11 +125,11 @@ public sealed partial class GrabberForm : Form {
 	}
 
 	private void GrabberForm_Load(object sender, EventArgs e) {
-		timerA.Enabled = true;
+		startTimer.Enabled = true;
 	}
 
-	private void timerA_Tick(object sender, EventArgs e) {
-		timerA.Enabled = false;
+	private void startTimer_Tick(object sender, EventArgs e) {
+		startTimer.Enabled = false;
 		grabThread = new Thread(new ThreadStart(GrabAll));
 		grabThread.IsBackground = true;
 		grabThread.Start();
@@ -188,8 +188,8 @@ public sealed partial class GrabberForm : Form {
 
 	private void AddAddress(string address, string date, string hits) {
 		MainWindow.emailGrid.Rows.Add(false, address, date);
-		MainWindow.progressLabel.Text = MainWindow.emailGrid.Rows.Count.ToString();
-		labelA.Text = hits;
+		MainWindow.emailCountLabel.Text = MainWindow.emailGrid.Rows.Count.ToString();
+		hitsLabel.Text = hits;
 	}
 
 	private void UpdateStatus(string server, string group) {
@@ -197,9 +197,9 @@ public sealed partial class GrabberForm : Form {
 	}
 
 	private void ShowStatus(string server, string group, string hits) {
-		labelStep3.Text = server;
-		labelStep5.Text = group;
-		labelA.Text = hits;
+		serverLabel.Text = server;
+		groupLabel.Text = group;
+		hitsLabel.Text = hits;
 	}
 
 	private void GrabDone() {

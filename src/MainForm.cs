@@ -26,14 +26,14 @@ public sealed partial class MainForm : Form {
 		this.btnQuit = new System.Windows.Forms.ToolStripButton();
 		this.splitmain = new System.Windows.Forms.SplitContainer();
 		this.splitcontrol = new System.Windows.Forms.SplitContainer();
-		this.queueGrid = new System.Windows.Forms.DataGridView();
+		this.serverGrid = new System.Windows.Forms.DataGridView();
 		this.dataGridViewCheckBoxColumn1 = new System.Windows.Forms.DataGridViewCheckBoxColumn();
 		this.dataGridViewTextBoxColumn1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
 		this.dgColPort = new System.Windows.Forms.DataGridViewTextBoxColumn();
 		this.Panel7 = new System.Windows.Forms.Panel();
 		this.Label24 = new System.Windows.Forms.Label();
 		this.Label25 = new System.Windows.Forms.Label();
-		this.resultGrid = new System.Windows.Forms.DataGridView();
+		this.newsGroupGrid = new System.Windows.Forms.DataGridView();
 		this.dgColSelected = new System.Windows.Forms.DataGridViewCheckBoxColumn();
 		this.dgColNewsGroup = new System.Windows.Forms.DataGridViewTextBoxColumn();
 		this.KontextNewsGroupContextMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
@@ -43,7 +43,7 @@ public sealed partial class MainForm : Form {
 		this.DeleteNewsGroupToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.Panel2 = new System.Windows.Forms.Panel();
 		this.Label7 = new System.Windows.Forms.Label();
-		this.summaryLabel = new System.Windows.Forms.Label();
+		this.newsGroupCountLabel = new System.Windows.Forms.Label();
 		this.emailGrid = new System.Windows.Forms.DataGridView();
 		this.dgChkSelected = new System.Windows.Forms.DataGridViewCheckBoxColumn();
 		this.dgColEmailAddress = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -55,7 +55,7 @@ public sealed partial class MainForm : Form {
 		this.copyMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.Panel1 = new System.Windows.Forms.Panel();
 		this.Label10 = new System.Windows.Forms.Label();
-		this.progressLabel = new System.Windows.Forms.Label();
+		this.emailCountLabel = new System.Windows.Forms.Label();
 		this.stBottomToolbar = new System.Windows.Forms.ToolStrip();
 		this.btnCheckAll = new System.Windows.Forms.ToolStripButton();
 		this.btnUnCheckAll = new System.Windows.Forms.ToolStripButton();
@@ -72,8 +72,8 @@ public sealed partial class MainForm : Form {
 		this.splitcontrol.Panel1.SuspendLayout();
 		this.splitcontrol.Panel2.SuspendLayout();
 		this.splitcontrol.SuspendLayout();
-		((System.ComponentModel.ISupportInitialize)(this.queueGrid)).BeginInit();
-		((System.ComponentModel.ISupportInitialize)(this.resultGrid)).BeginInit();
+		((System.ComponentModel.ISupportInitialize)(this.serverGrid)).BeginInit();
+		((System.ComponentModel.ISupportInitialize)(this.newsGroupGrid)).BeginInit();
 		((System.ComponentModel.ISupportInitialize)(this.emailGrid)).BeginInit();
 		this.SuspendLayout();
 		// 
@@ -175,26 +175,26 @@ public sealed partial class MainForm : Form {
 		this.splitcontrol.Dock = System.Windows.Forms.DockStyle.Fill;
 		this.splitcontrol.Name = "splitcontrol";
 		this.splitcontrol.Orientation = System.Windows.Forms.Orientation.Horizontal;
-		this.splitcontrol.Panel1.Controls.Add(this.queueGrid);
+		this.splitcontrol.Panel1.Controls.Add(this.serverGrid);
 		this.splitcontrol.Panel1.Controls.Add(this.Panel7);
-		this.splitcontrol.Panel2.Controls.Add(this.resultGrid);
+		this.splitcontrol.Panel2.Controls.Add(this.newsGroupGrid);
 		this.splitcontrol.Panel2.Controls.Add(this.Panel2);
 		this.splitcontrol.Size = new System.Drawing.Size(360, 511);
 		this.splitcontrol.SplitterDistance = 200;
 		// 
-		// queueGrid
+		// serverGrid
 		// 
-		this.queueGrid.AllowUserToAddRows = false;
-		this.queueGrid.AllowUserToDeleteRows = false;
-		this.queueGrid.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.dataGridViewCheckBoxColumn1, this.dataGridViewTextBoxColumn1, this.dgColPort });
-		this.queueGrid.Dock = System.Windows.Forms.DockStyle.Fill;
-		this.queueGrid.MultiSelect = false;
-		this.queueGrid.Name = "queueGrid";
-		this.queueGrid.RowHeadersVisible = false;
-		this.queueGrid.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-		this.queueGrid.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.queueGrid_CellValueChanged);
-		this.queueGrid.CurrentCellDirtyStateChanged += new System.EventHandler(this.Grid_CurrentCellDirtyStateChanged);
-		this.queueGrid.SelectionChanged += new System.EventHandler(this.queueGrid_SelectionChanged);
+		this.serverGrid.AllowUserToAddRows = false;
+		this.serverGrid.AllowUserToDeleteRows = false;
+		this.serverGrid.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.dataGridViewCheckBoxColumn1, this.dataGridViewTextBoxColumn1, this.dgColPort });
+		this.serverGrid.Dock = System.Windows.Forms.DockStyle.Fill;
+		this.serverGrid.MultiSelect = false;
+		this.serverGrid.Name = "serverGrid";
+		this.serverGrid.RowHeadersVisible = false;
+		this.serverGrid.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+		this.serverGrid.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.serverGrid_CellValueChanged);
+		this.serverGrid.CurrentCellDirtyStateChanged += new System.EventHandler(this.Grid_CurrentCellDirtyStateChanged);
+		this.serverGrid.SelectionChanged += new System.EventHandler(this.serverGrid_SelectionChanged);
 		// 
 		// dataGridViewCheckBoxColumn1
 		// 
@@ -237,19 +237,19 @@ public sealed partial class MainForm : Form {
 		this.Label25.Location = new System.Drawing.Point(100, 4);
 		this.Label25.Name = "Label25";
 		// 
-		// resultGrid
+		// newsGroupGrid
 		// 
-		this.resultGrid.AllowUserToAddRows = false;
-		this.resultGrid.AllowUserToDeleteRows = false;
-		this.resultGrid.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.dgColSelected, this.dgColNewsGroup });
-		this.resultGrid.ContextMenuStrip = this.KontextNewsGroupContextMenu;
-		this.resultGrid.Dock = System.Windows.Forms.DockStyle.Fill;
-		this.resultGrid.MultiSelect = false;
-		this.resultGrid.Name = "resultGrid";
-		this.resultGrid.RowHeadersVisible = false;
-		this.resultGrid.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-		this.resultGrid.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.resultGrid_CellValueChanged);
-		this.resultGrid.CurrentCellDirtyStateChanged += new System.EventHandler(this.Grid_CurrentCellDirtyStateChanged);
+		this.newsGroupGrid.AllowUserToAddRows = false;
+		this.newsGroupGrid.AllowUserToDeleteRows = false;
+		this.newsGroupGrid.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.dgColSelected, this.dgColNewsGroup });
+		this.newsGroupGrid.ContextMenuStrip = this.KontextNewsGroupContextMenu;
+		this.newsGroupGrid.Dock = System.Windows.Forms.DockStyle.Fill;
+		this.newsGroupGrid.MultiSelect = false;
+		this.newsGroupGrid.Name = "newsGroupGrid";
+		this.newsGroupGrid.RowHeadersVisible = false;
+		this.newsGroupGrid.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+		this.newsGroupGrid.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.newsGroupGrid_CellValueChanged);
+		this.newsGroupGrid.CurrentCellDirtyStateChanged += new System.EventHandler(this.Grid_CurrentCellDirtyStateChanged);
 		// 
 		// dgColSelected
 		// 
@@ -289,7 +289,7 @@ public sealed partial class MainForm : Form {
 		// 
 		// Panel2
 		// 
-		this.Panel2.Controls.Add(this.summaryLabel);
+		this.Panel2.Controls.Add(this.newsGroupCountLabel);
 		this.Panel2.Controls.Add(this.Label7);
 		this.Panel2.Dock = System.Windows.Forms.DockStyle.Top;
 		this.Panel2.Name = "Panel2";
@@ -302,12 +302,12 @@ public sealed partial class MainForm : Form {
 		this.Label7.Name = "Label7";
 		this.Label7.Text = "Newsgroups:";
 		// 
-		// summaryLabel
+		// newsGroupCountLabel
 		// 
-		this.summaryLabel.AutoSize = true;
-		this.summaryLabel.Location = new System.Drawing.Point(100, 4);
-		this.summaryLabel.Name = "summaryLabel";
-		this.summaryLabel.Text = "0";
+		this.newsGroupCountLabel.AutoSize = true;
+		this.newsGroupCountLabel.Location = new System.Drawing.Point(100, 4);
+		this.newsGroupCountLabel.Name = "newsGroupCountLabel";
+		this.newsGroupCountLabel.Text = "0";
 		// 
 		// emailGrid
 		// 
@@ -365,7 +365,7 @@ public sealed partial class MainForm : Form {
 		// 
 		// Panel1
 		// 
-		this.Panel1.Controls.Add(this.progressLabel);
+		this.Panel1.Controls.Add(this.emailCountLabel);
 		this.Panel1.Controls.Add(this.Label10);
 		this.Panel1.Dock = System.Windows.Forms.DockStyle.Top;
 		this.Panel1.Name = "Panel1";
@@ -378,12 +378,12 @@ public sealed partial class MainForm : Form {
 		this.Label10.Name = "Label10";
 		this.Label10.Text = "E-mail addresses:";
 		// 
-		// progressLabel
+		// emailCountLabel
 		// 
-		this.progressLabel.AutoSize = true;
-		this.progressLabel.Location = new System.Drawing.Point(110, 4);
-		this.progressLabel.Name = "progressLabel";
-		this.progressLabel.Text = "0";
+		this.emailCountLabel.AutoSize = true;
+		this.emailCountLabel.Location = new System.Drawing.Point(110, 4);
+		this.emailCountLabel.Name = "emailCountLabel";
+		this.emailCountLabel.Text = "0";
 		// 
 		// stBottomToolbar
 		// 
@@ -448,8 +448,8 @@ public sealed partial class MainForm : Form {
 		this.splitmain.Panel2.ResumeLayout(false);
 		this.splitmain.Panel2.PerformLayout();
 		this.splitmain.ResumeLayout(false);
-		((System.ComponentModel.ISupportInitialize)(this.queueGrid)).EndInit();
-		((System.ComponentModel.ISupportInitialize)(this.resultGrid)).EndInit();
+		((System.ComponentModel.ISupportInitialize)(this.serverGrid)).EndInit();
+		((System.ComponentModel.ISupportInitialize)(this.newsGroupGrid)).EndInit();
 		((System.ComponentModel.ISupportInitialize)(this.emailGrid)).EndInit();
 		this.ResumeLayout(false);
 		this.PerformLayout();
@@ -467,27 +467,27 @@ public sealed partial class MainForm : Form {
 	}
 
 	/// <summary>
-	/// Adds one newsgroup to resultGrid and counts the rows in summaryLabel.
+	/// Adds one newsgroup to newsGroupGrid and counts the rows in newsGroupCountLabel.
 	/// </summary>
 	public void AddNewsGroupRow(EmailRecord entry) {
-		int index = resultGrid.Rows.Add(entry.IsEnabled, entry.GroupName);
-		resultGrid.Rows[index].Tag = entry;
-		summaryLabel.Text = resultGrid.Rows.Count.ToString();
+		int index = newsGroupGrid.Rows.Add(entry.IsEnabled, entry.GroupName);
+		newsGroupGrid.Rows[index].Tag = entry;
+		newsGroupCountLabel.Text = newsGroupGrid.Rows.Count.ToString();
 	}
 
 	private void ShowServers() {
-		queueGrid.Rows.Clear();
+		serverGrid.Rows.Clear();
 		foreach (NntpServer server in ServerStore.Instance.ServerList) {
-			int index = queueGrid.Rows.Add(server.IsEnabled, server.Host, server.Port);
-			queueGrid.Rows[index].Tag = server;
+			int index = serverGrid.Rows.Add(server.IsEnabled, server.Host, server.Port);
+			serverGrid.Rows[index].Tag = server;
 		}
-		Label25.Text = queueGrid.Rows.Count.ToString();
+		Label25.Text = serverGrid.Rows.Count.ToString();
 		ShowGroups();
 	}
 
 	private void ShowGroups() {
-		resultGrid.Rows.Clear();
-		summaryLabel.Text = "0";
+		newsGroupGrid.Rows.Clear();
+		newsGroupCountLabel.Text = "0";
 		if (SelectedServer() != null) {
 			foreach (EmailRecord group in SelectedServer().Groups) {
 				AddNewsGroupRow(group);
@@ -496,11 +496,11 @@ public sealed partial class MainForm : Form {
 	}
 
 	private NntpServer SelectedServer() {
-		return queueGrid.CurrentRow == null ? null : (NntpServer)queueGrid.CurrentRow.Tag;
+		return serverGrid.CurrentRow == null ? null : (NntpServer)serverGrid.CurrentRow.Tag;
 	}
 
-	private void queueGrid_SelectionChanged(object sender, EventArgs e) {
-		// Disposing the window clears the selection after resultGrid has lost its columns.
+	private void serverGrid_SelectionChanged(object sender, EventArgs e) {
+		// Disposing the window clears the selection after newsGroupGrid has lost its columns.
 		if (!Disposing) {
 			ShowGroups();
 		}
@@ -510,18 +510,18 @@ public sealed partial class MainForm : Form {
 		((DataGridView)sender).CommitEdit(DataGridViewDataErrorContexts.Commit);
 	}
 
-	private void queueGrid_CellValueChanged(object sender, DataGridViewCellEventArgs e) {
+	private void serverGrid_CellValueChanged(object sender, DataGridViewCellEventArgs e) {
 		// Rows.Add sets the values before the row has its Tag.
-		NntpServer server = e.RowIndex < 0 ? null : queueGrid.Rows[e.RowIndex].Tag as NntpServer;
+		NntpServer server = e.RowIndex < 0 ? null : serverGrid.Rows[e.RowIndex].Tag as NntpServer;
 		if (server != null && e.ColumnIndex == 0) {
-			server.IsEnabled = (bool)queueGrid.Rows[e.RowIndex].Cells[0].Value;
+			server.IsEnabled = (bool)serverGrid.Rows[e.RowIndex].Cells[0].Value;
 		}
 	}
 
-	private void resultGrid_CellValueChanged(object sender, DataGridViewCellEventArgs e) {
-		EmailRecord group = e.RowIndex < 0 ? null : resultGrid.Rows[e.RowIndex].Tag as EmailRecord;
+	private void newsGroupGrid_CellValueChanged(object sender, DataGridViewCellEventArgs e) {
+		EmailRecord group = e.RowIndex < 0 ? null : newsGroupGrid.Rows[e.RowIndex].Tag as EmailRecord;
 		if (group != null && e.ColumnIndex == 0) {
-			group.IsEnabled = (bool)resultGrid.Rows[e.RowIndex].Cells[0].Value;
+			group.IsEnabled = (bool)newsGroupGrid.Rows[e.RowIndex].Cells[0].Value;
 		}
 	}
 
@@ -530,8 +530,8 @@ public sealed partial class MainForm : Form {
 			return;
 		}
 		ProgressForm.server = SelectedServer();
-		resultGrid.Rows.Clear();
-		summaryLabel.Text = "0";
+		newsGroupGrid.Rows.Clear();
+		newsGroupCountLabel.Text = "0";
 		using (ProgressForm form = new ProgressForm()) {
 			form.ShowDialog(this);
 		}
@@ -599,22 +599,22 @@ public sealed partial class MainForm : Form {
 	}
 
 	private void EditNewsGroupToolStripMenuItem_Click(object sender, EventArgs e) {
-		if (SelectedServer() == null || resultGrid.CurrentRow == null) {
+		if (SelectedServer() == null || newsGroupGrid.CurrentRow == null) {
 			return;
 		}
-		EmailRecord group = (EmailRecord)resultGrid.CurrentRow.Tag;
+		EmailRecord group = (EmailRecord)newsGroupGrid.CurrentRow.Tag;
 		using (InputDialog dialog = new InputDialog(InputDialog.WindowType.Update, SelectedServer())) {
 			dialog.SetInputText(group.GroupName);
 			if (dialog.ShowDialog(this) == DialogResult.OK) {
 				group.GroupName = dialog.GetInputText();
-				resultGrid.CurrentRow.Cells[1].Value = group.GroupName;
+				newsGroupGrid.CurrentRow.Cells[1].Value = group.GroupName;
 			}
 		}
 	}
 
 	private void DeleteNewsGroupToolStripMenuItem_Click(object sender, EventArgs e) {
-		if (SelectedServer() != null && resultGrid.CurrentRow != null) {
-			SelectedServer().Groups.Remove(((EmailRecord)resultGrid.CurrentRow.Tag).Id);
+		if (SelectedServer() != null && newsGroupGrid.CurrentRow != null) {
+			SelectedServer().Groups.Remove(((EmailRecord)newsGroupGrid.CurrentRow.Tag).Id);
 			ShowGroups();
 		}
 	}
@@ -685,6 +685,6 @@ public sealed partial class MainForm : Form {
 
 	private void btnClearList_Click(object sender, EventArgs e) {
 		emailGrid.Rows.Clear();
-		progressLabel.Text = "0";
+		emailCountLabel.Text = "0";
 	}
 }

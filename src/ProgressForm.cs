@@ -14,12 +14,12 @@ public sealed class ProgressForm : Form
 	private int Hits;
 	private System.ComponentModel.IContainer components;
 	private System.Windows.Forms.Button buttonCancel;
-	private System.Windows.Forms.Label labelA;
+	private System.Windows.Forms.Label statusLabel;
 	private System.Windows.Forms.Button pauseButton;
-	private System.Windows.Forms.Timer timerA;
+	private System.Windows.Forms.Timer startTimer;
 	private System.Windows.Forms.PictureBox pictureBoxProductLogo;
 	private System.Windows.Forms.Label JetEmailExtractorLabel;
-	private System.Windows.Forms.Label ProductVersionLabel;
+	private System.Windows.Forms.Label groupNameLabel;
 
 	public ProgressForm()
 	{
@@ -38,7 +38,7 @@ public sealed class ProgressForm : Form
 
 	private void ProgressForm_Load(object sender, EventArgs e)
 	{
-		timerA.Enabled = true;
+		startTimer.Enabled = true;
 	}
 
 	public void SetPaused(bool paused)
@@ -79,7 +79,7 @@ public sealed class ProgressForm : Form
 		try
 		{
 			NntpClient client = new NntpClient();
-			this.Invoke(new MethodInvoker(delegate { ProductVersionLabel.Text = string.Empty; labelA.Text = StringTable.GetString(-680795609); }));
+			this.Invoke(new MethodInvoker(delegate { groupNameLabel.Text = string.Empty; statusLabel.Text = StringTable.GetString(-680795609); }));
 			string host = server.Host;
 			int port = server.Port;
 			client.AddGroupListListener(new StatusHandler(OnGroupFound));
@@ -116,8 +116,8 @@ public sealed class ProgressForm : Form
 	{
 		Application.DoEvents();
 		Application.DoEvents();
-		ProductVersionLabel.Text = entry.GroupName;
-		labelA.Text = mainForm.summaryLabel.Text;
+		groupNameLabel.Text = entry.GroupName;
+		statusLabel.Text = mainForm.newsGroupCountLabel.Text;
 		Application.DoEvents();
 		Application.DoEvents();
 	}
@@ -156,9 +156,9 @@ public sealed class ProgressForm : Form
 		UpdateState(false, true, false);
 	}
 
-	private void timerA_Tick(object sender, EventArgs e)
+	private void startTimer_Tick(object sender, EventArgs e)
 	{
-		timerA.Dispose();
+		startTimer.Dispose();
 		grabThread = new System.Threading.Thread(new ThreadStart(GrabInBackground));
 		grabThread.IsBackground = true;
 		grabThread.Start();
@@ -212,12 +212,12 @@ public sealed class ProgressForm : Form
 	{
 		this.components = new System.ComponentModel.Container();
 		this.buttonCancel = new System.Windows.Forms.Button();
-		this.labelA = new System.Windows.Forms.Label();
+		this.statusLabel = new System.Windows.Forms.Label();
 		this.pauseButton = new System.Windows.Forms.Button();
-		this.timerA = new System.Windows.Forms.Timer(this.components);
+		this.startTimer = new System.Windows.Forms.Timer(this.components);
 		this.pictureBoxProductLogo = new System.Windows.Forms.PictureBox();
 		this.JetEmailExtractorLabel = new System.Windows.Forms.Label();
-		this.ProductVersionLabel = new System.Windows.Forms.Label();
+		this.groupNameLabel = new System.Windows.Forms.Label();
 		((System.ComponentModel.ISupportInitialize)(this.pictureBoxProductLogo)).BeginInit();
 		this.SuspendLayout();
 		// 
@@ -232,14 +232,14 @@ public sealed class ProgressForm : Form
 		this.buttonCancel.UseVisualStyleBackColor = true;
 		this.buttonCancel.Click += new System.EventHandler(this.buttonCancel_Click);
 		// 
-		// labelA
+		// statusLabel
 		// 
-		this.labelA.AutoSize = true;
-		this.labelA.Location = new System.Drawing.Point(118, 17);
-		this.labelA.Name = StringTable.GetString(-680792717);
-		this.labelA.Size = new System.Drawing.Size(13, 13);
-		this.labelA.TabIndex = 1;
-		this.labelA.Text = StringTable.GetString(-680795609);
+		this.statusLabel.AutoSize = true;
+		this.statusLabel.Location = new System.Drawing.Point(118, 17);
+		this.statusLabel.Name = StringTable.GetString(-680792717);
+		this.statusLabel.Size = new System.Drawing.Size(13, 13);
+		this.statusLabel.TabIndex = 1;
+		this.statusLabel.Text = StringTable.GetString(-680795609);
 		// 
 		// pauseButton
 		// 
@@ -251,9 +251,9 @@ public sealed class ProgressForm : Form
 		this.pauseButton.UseVisualStyleBackColor = true;
 		this.pauseButton.Click += new System.EventHandler(this.pauseButton_Click);
 		// 
-		// timerA
+		// startTimer
 		// 
-		this.timerA.Tick += new System.EventHandler(this.timerA_Tick);
+		this.startTimer.Tick += new System.EventHandler(this.startTimer_Tick);
 		// 
 		// pictureBoxProductLogo
 		// 
@@ -272,14 +272,14 @@ public sealed class ProgressForm : Form
 		this.JetEmailExtractorLabel.TabIndex = 4;
 		this.JetEmailExtractorLabel.Text = StringTable.GetString(-680789522);
 		// 
-		// ProductVersionLabel
+		// groupNameLabel
 		// 
-		this.ProductVersionLabel.AutoSize = true;
-		this.ProductVersionLabel.Location = new System.Drawing.Point(12, 39);
-		this.ProductVersionLabel.Name = StringTable.GetString(-680789561);
-		this.ProductVersionLabel.Size = new System.Drawing.Size(71, 13);
-		this.ProductVersionLabel.TabIndex = 5;
-		this.ProductVersionLabel.Text = StringTable.GetString(-680789561);
+		this.groupNameLabel.AutoSize = true;
+		this.groupNameLabel.Location = new System.Drawing.Point(12, 39);
+		this.groupNameLabel.Name = StringTable.GetString(-680789561);
+		this.groupNameLabel.Size = new System.Drawing.Size(71, 13);
+		this.groupNameLabel.TabIndex = 5;
+		this.groupNameLabel.Text = StringTable.GetString(-680789561);
 		// 
 		// ProgressForm
 		// 
@@ -288,11 +288,11 @@ public sealed class ProgressForm : Form
 		this.CancelButton = this.buttonCancel;
 		this.ClientSize = new System.Drawing.Size(281, 104);
 		this.ControlBox = false;
-		this.Controls.Add(this.ProductVersionLabel);
+		this.Controls.Add(this.groupNameLabel);
 		this.Controls.Add(this.JetEmailExtractorLabel);
 		this.Controls.Add(this.pictureBoxProductLogo);
 		this.Controls.Add(this.pauseButton);
-		this.Controls.Add(this.labelA);
+		this.Controls.Add(this.statusLabel);
 		this.Controls.Add(this.buttonCancel);
 		this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
 		this.MaximizeBox = false;

@@ -10,13 +10,13 @@ public sealed partial class SettingsForm : Form {
 	private void BuildControls() {
 		this.groupBox1 = new System.Windows.Forms.GroupBox();
 		this.label2 = new System.Windows.Forms.Label();
-		this.txtSmtpServer = new System.Windows.Forms.TextBox();
-		this.txtSmtpPorts = new System.Windows.Forms.Label();
+		this.txtHost = new System.Windows.Forms.TextBox();
+		this.labelPort = new System.Windows.Forms.Label();
 		this.textBox2 = new System.Windows.Forms.TextBox();
 		this.button1 = new System.Windows.Forms.Button();
 		this.label3 = new System.Windows.Forms.Label();
-		this.txtSender = new System.Windows.Forms.TextBox();
-		this.OKButtonA = new System.Windows.Forms.Button();
+		this.txtTimeout = new System.Windows.Forms.TextBox();
+		this.okButton = new System.Windows.Forms.Button();
 		this.cancelButton = new System.Windows.Forms.Button();
 		this.groupBox1.SuspendLayout();
 		this.SuspendLayout();
@@ -28,19 +28,19 @@ public sealed partial class SettingsForm : Form {
 		this.label2.Name = "label2";
 		this.label2.Text = "Host:";
 		// 
-		// txtSmtpServer
+		// txtHost
 		// 
-		this.txtSmtpServer.Location = new System.Drawing.Point(60, 21);
-		this.txtSmtpServer.Name = "txtSmtpServer";
-		this.txtSmtpServer.Size = new System.Drawing.Size(200, 20);
-		this.txtSmtpServer.TabIndex = 0;
+		this.txtHost.Location = new System.Drawing.Point(60, 21);
+		this.txtHost.Name = "txtHost";
+		this.txtHost.Size = new System.Drawing.Size(200, 20);
+		this.txtHost.TabIndex = 0;
 		// 
-		// txtSmtpPorts
+		// labelPort
 		// 
-		this.txtSmtpPorts.AutoSize = true;
-		this.txtSmtpPorts.Location = new System.Drawing.Point(10, 52);
-		this.txtSmtpPorts.Name = "txtSmtpPorts";
-		this.txtSmtpPorts.Text = "Port:";
+		this.labelPort.AutoSize = true;
+		this.labelPort.Location = new System.Drawing.Point(10, 52);
+		this.labelPort.Name = "labelPort";
+		this.labelPort.Text = "Port:";
 		// 
 		// textBox2
 		// 
@@ -62,8 +62,8 @@ public sealed partial class SettingsForm : Form {
 		// groupBox1
 		// 
 		this.groupBox1.Controls.Add(this.label2);
-		this.groupBox1.Controls.Add(this.txtSmtpServer);
-		this.groupBox1.Controls.Add(this.txtSmtpPorts);
+		this.groupBox1.Controls.Add(this.txtHost);
+		this.groupBox1.Controls.Add(this.labelPort);
 		this.groupBox1.Controls.Add(this.textBox2);
 		this.groupBox1.Controls.Add(this.button1);
 		this.groupBox1.Location = new System.Drawing.Point(12, 12);
@@ -78,21 +78,21 @@ public sealed partial class SettingsForm : Form {
 		this.label3.Name = "label3";
 		this.label3.Text = "Timeout (seconds):";
 		// 
-		// txtSender
+		// txtTimeout
 		// 
-		this.txtSender.Location = new System.Drawing.Point(124, 104);
-		this.txtSender.Name = "txtSender";
-		this.txtSender.Size = new System.Drawing.Size(60, 20);
-		this.txtSender.TabIndex = 3;
+		this.txtTimeout.Location = new System.Drawing.Point(124, 104);
+		this.txtTimeout.Name = "txtTimeout";
+		this.txtTimeout.Size = new System.Drawing.Size(60, 20);
+		this.txtTimeout.TabIndex = 3;
 		// 
-		// OKButtonA
+		// okButton
 		// 
-		this.OKButtonA.Location = new System.Drawing.Point(128, 138);
-		this.OKButtonA.Name = "OKButtonA";
-		this.OKButtonA.Size = new System.Drawing.Size(75, 23);
-		this.OKButtonA.TabIndex = 4;
-		this.OKButtonA.Text = "OK";
-		this.OKButtonA.Click += new System.EventHandler(this.OKButtonA_Click);
+		this.okButton.Location = new System.Drawing.Point(128, 138);
+		this.okButton.Name = "okButton";
+		this.okButton.Size = new System.Drawing.Size(75, 23);
+		this.okButton.TabIndex = 4;
+		this.okButton.Text = "OK";
+		this.okButton.Click += new System.EventHandler(this.okButton_Click);
 		// 
 		// cancelButton
 		// 
@@ -109,8 +109,8 @@ public sealed partial class SettingsForm : Form {
 		this.ClientSize = new System.Drawing.Size(296, 172);
 		this.Controls.Add(this.groupBox1);
 		this.Controls.Add(this.label3);
-		this.Controls.Add(this.txtSender);
-		this.Controls.Add(this.OKButtonA);
+		this.Controls.Add(this.txtTimeout);
+		this.Controls.Add(this.okButton);
 		this.Controls.Add(this.cancelButton);
 		this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
 		this.MaximizeBox = false;
@@ -126,11 +126,11 @@ public sealed partial class SettingsForm : Form {
 
 	private void ApplyLayout() {
 		Icon = Resources2.AppIcon();
-		txtSender.Text = Config.TimeoutSeconds.ToString();
+		txtTimeout.Text = Config.TimeoutSeconds.ToString();
 	}
 
 	private void button1_Click(object sender, EventArgs e) {
-		string host = txtSmtpServer.Text.Trim();
+		string host = txtHost.Text.Trim();
 		int port;
 		if (host.Length == 0) {
 			MessageBox.Show(this, "Please enter the news server's host name.", Language.Strings.IDS_ERROR, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -145,12 +145,12 @@ public sealed partial class SettingsForm : Form {
 			return;
 		}
 		Config.Servers.Add(new NntpServer(host, port));
-		txtSmtpServer.Text = string.Empty;
+		txtHost.Text = string.Empty;
 	}
 
-	private void OKButtonA_Click(object sender, EventArgs e) {
+	private void okButton_Click(object sender, EventArgs e) {
 		int seconds;
-		if (!int.TryParse(txtSender.Text.Trim(), out seconds) || seconds < 1) {
+		if (!int.TryParse(txtTimeout.Text.Trim(), out seconds) || seconds < 1) {
 			MessageBox.Show(this, "The timeout must be a whole number of seconds, at least 1.", Language.Strings.IDS_ERROR, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			return;
 		}

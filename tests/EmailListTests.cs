@@ -64,10 +64,10 @@ public class EmailListTests {
 	[Fact]
 	public void ClearEmptiesTheListAndTheCount() {
 		using (MainForm form = WithAddresses("a@example.org", "b@example.org")) {
-			form.progressLabel.Text = "2";
+			form.emailCountLabel.Text = "2";
 			Ui.Click(form, "btnClearList");
 			Assert.Equal(0, form.emailGrid.Rows.Count);
-			Assert.Equal("0", form.progressLabel.Text);
+			Assert.Equal("0", form.emailCountLabel.Text);
 		}
 	}
 
@@ -80,7 +80,7 @@ public class EmailListTests {
 			foreach (string control in new[] { "btnCopySelected", "copyAllToolStripMenuItem", "copyMenuItem" }) {
 				Assert.Equal("before", Copied(form, control));
 			}
-			Assert.Equal("0", form.progressLabel.Text);
+			Assert.Equal("0", form.emailCountLabel.Text);
 		}
 	}
 }

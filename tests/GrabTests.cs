@@ -21,8 +21,8 @@ public class GrabTests {
 			Assert.Contains("local.talk", groups);
 			Assert.Contains("local.test", groups);
 			Assert.DoesNotContain("old.group", groups);
-			Assert.Equal(groups, Ui.Column(form.resultGrid, 1));
-			Assert.Equal(groups.Count.ToString(), form.summaryLabel.Text);
+			Assert.Equal(groups, Ui.Column(form.newsGroupGrid, 1));
+			Assert.Equal(groups.Count.ToString(), form.newsGroupCountLabel.Text);
 		}
 	}
 
@@ -42,7 +42,7 @@ public class GrabTests {
 			});
 			Assert.Equal(Thread.CurrentThread.ManagedThreadId, messageThread);
 			Assert.Equal(new[] { "local.talk" }, server.Groups.Cast<EmailRecord>().Select(g => g.GroupName));
-			Assert.Equal(new[] { "local.talk" }, Ui.Column(form.resultGrid, 1));
+			Assert.Equal(new[] { "local.talk" }, Ui.Column(form.newsGroupGrid, 1));
 		}
 	}
 
@@ -65,7 +65,7 @@ public class GrabTests {
 			form.emailGrid.Rows.Add(false, "bob@example.net", "earlier");
 			Assert.Equal(new[] { "Grab e-mail addresses" }, Ui.Answer(() => Ui.Click(form, "btnStartEmailRegex"), FinishGrab));
 			Assert.Equal(new[] { "bob@example.net", "alice@example.org", "carol@example.com", "dan@example.com" }, Ui.Column(form.emailGrid, 1));
-			Assert.Equal("4", form.progressLabel.Text);
+			Assert.Equal("4", form.emailCountLabel.Text);
 			Ui.Answer(() => Ui.Click(form, "btnStartEmailRegex"), FinishGrab);
 			Assert.Equal(4, form.emailGrid.Rows.Count);
 			server.Groups[0].IsEnabled = false;

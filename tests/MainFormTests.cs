@@ -10,13 +10,13 @@ public class MainFormTests {
 		second.Groups.Add(new EmailRecord("local.talk"));
 		second.Groups.Add(new EmailRecord("local.test"));
 		using (MainForm form = Ui.NewMainForm(first, second)) {
-			Assert.Equal(new[] { "127.0.0.1", "localhost" }, Ui.Column(form.queueGrid, 1));
+			Assert.Equal(new[] { "127.0.0.1", "localhost" }, Ui.Column(form.serverGrid, 1));
 			Assert.Equal("2", Ui.Get<Label>(form, "Label25").Text);
-			form.queueGrid.CurrentCell = form.queueGrid.Rows[1].Cells[1];
-			Assert.Equal(new[] { "local.talk", "local.test" }, Ui.Column(form.resultGrid, 1));
-			Assert.Equal("2", form.summaryLabel.Text);
-			form.queueGrid.Rows[1].Cells[0].Value = false;
-			form.resultGrid.Rows[0].Cells[0].Value = false;
+			form.serverGrid.CurrentCell = form.serverGrid.Rows[1].Cells[1];
+			Assert.Equal(new[] { "local.talk", "local.test" }, Ui.Column(form.newsGroupGrid, 1));
+			Assert.Equal("2", form.newsGroupCountLabel.Text);
+			form.serverGrid.Rows[1].Cells[0].Value = false;
+			form.newsGroupGrid.Rows[0].Cells[0].Value = false;
 			Assert.False(second.IsEnabled);
 			Assert.False(second.Groups[0].IsEnabled);
 			Assert.True(second.Groups[1].IsEnabled);
@@ -28,11 +28,11 @@ public class MainFormTests {
 			if (!(form is SettingsForm)) {
 				return Ui.CloseMessage(form);
 			}
-			Ui.Get<TextBox>(form, "txtSmtpServer").Text = host;
+			Ui.Get<TextBox>(form, "txtHost").Text = host;
 			Ui.Get<TextBox>(form, "textBox2").Text = port;
 			Ui.Click(form, "button1");
-			Ui.Get<TextBox>(form, "txtSender").Text = timeout;
-			Ui.Click(form, "OKButtonA");
+			Ui.Get<TextBox>(form, "txtTimeout").Text = timeout;
+			Ui.Click(form, "okButton");
 			if (form.Visible) {
 				Ui.Click(form, "cancelButton");
 			}
@@ -45,7 +45,7 @@ public class MainFormTests {
 		using (MainForm form = Ui.NewMainForm(new NntpServer("localhost", 119))) {
 			var shown = Ui.Answer(() => Ui.Click(form, "btnSettings"), Settings("127.0.0.1", "119", "5"));
 			Assert.Equal(new[] { "Settings" }, shown);
-			Assert.Equal(new[] { "localhost", "127.0.0.1" }, Ui.Column(form.queueGrid, 1));
+			Assert.Equal(new[] { "localhost", "127.0.0.1" }, Ui.Column(form.serverGrid, 1));
 			Assert.Equal(5, SettingsForm.Config.TimeoutSeconds);
 		}
 	}
@@ -58,7 +58,7 @@ public class MainFormTests {
 				var shown = Ui.Answer(() => Ui.Click(form, "btnSettings"), Settings(input[0], input[1], "0"));
 				Assert.Equal(new[] { "Error", "Error", "Settings" }, shown.OrderBy(s => s));
 			}
-			Assert.Equal(new[] { "127.0.0.1" }, Ui.Column(form.queueGrid, 1));
+			Assert.Equal(new[] { "127.0.0.1" }, Ui.Column(form.serverGrid, 1));
 			Assert.Equal(30, SettingsForm.Config.TimeoutSeconds);
 		}
 	}
@@ -67,10 +67,10 @@ public class MainFormTests {
 	public void RemovesTheSelectedServer() {
 		NntpServer kept = new NntpServer("127.0.0.1", 119), removed = new NntpServer("localhost", 119);
 		using (MainForm form = Ui.NewMainForm(kept, removed)) {
-			form.queueGrid.CurrentCell = form.queueGrid.Rows[1].Cells[1];
+			form.serverGrid.CurrentCell = form.serverGrid.Rows[1].Cells[1];
 			Ui.Click(form, "toolStripButton15");
 			Assert.Equal(new[] { kept }, ServerStore.Instance.ServerList.Cast<NntpServer>());
-			Assert.Equal(new[] { "127.0.0.1" }, Ui.Column(form.queueGrid, 1));
+			Assert.Equal(new[] { "127.0.0.1" }, Ui.Column(form.serverGrid, 1));
 		}
 	}
 
@@ -95,15 +95,15 @@ public class MainFormTests {
 			Ui.Answer(() => Ui.Click(form, "AddNewsGroupToolStripMenuItem"), Input("local.talk"));
 			Ui.Answer(() => Ui.Click(form, "AddNewsGroupToolStripMenuItem"), Input("local.test"));
 			Assert.Equal(new[] { "Error", "Add New NewsGroup" }, Ui.Answer(() => Ui.Click(form, "AddNewsGroupToolStripMenuItem"), Input("local.talk")));
-			Assert.Equal("2", form.summaryLabel.Text);
-			form.resultGrid.CurrentCell = form.resultGrid.Rows[1].Cells[1];
+			Assert.Equal("2", form.newsGroupCountLabel.Text);
+			form.newsGroupGrid.CurrentCell = form.newsGroupGrid.Rows[1].Cells[1];
 			Ui.Answer(() => Ui.Click(form, "EditNewsGroupToolStripMenuItem"), Input("local.general"));
 			Assert.Equal(new[] { "local.talk", "local.general" }, server.Groups.Cast<EmailRecord>().Select(g => g.GroupName));
-			form.resultGrid.CurrentCell = form.resultGrid.Rows[0].Cells[1];
+			form.newsGroupGrid.CurrentCell = form.newsGroupGrid.Rows[0].Cells[1];
 			Ui.Click(form, "DeleteNewsGroupToolStripMenuItem");
 			Assert.Equal(new[] { "local.general" }, server.Groups.Cast<EmailRecord>().Select(g => g.GroupName));
-			Assert.Equal(new[] { "local.general" }, Ui.Column(form.resultGrid, 1));
-			Assert.Equal("1", form.summaryLabel.Text);
+			Assert.Equal(new[] { "local.general" }, Ui.Column(form.newsGroupGrid, 1));
+			Assert.Equal("1", form.newsGroupCountLabel.Text);
 		}
 	}
 
